@@ -101,7 +101,7 @@ namespace AZMap.MapProviders
                 if (rest.StartsWith(r))
                     region = r;
             string kind = rest.Substring(region.Length), crs = region == "ChongQing" || region == "XinJiang" ? "CHINA2000" : region == "HuBei" ? "China2000" : region == "YunNan" ? "Web墨卡托" : "WGS84";
-            bool hybrid = kind.Contains("Hybrid"), sat = kind.Contains("Satellite"), ter = kind.Contains("Terrain");
+            bool hybrid = kind.Contains("Hybrid"), sat = kind.Contains("Satellite") || hybrid, ter = kind.Contains("Terrain");
             string url = "http://" + region.ToLower() + ".tianditu.gov.cn/wmts?SERVICE=WMTS&REQUEST=GetTile&VERSION=1.0.0&STYLE=default&FORMAT=tiles&TILEMATRIX={z}&TILEROW={y}&TILECOL={x}&TILEMATRIXSET=" + (crs == "Web墨卡托" ? "w" : "c") + "&LAYER=";
             string layers = url + (sat ? "img" : ter ? "ter" : kind == "Anno" ? "cva" : "vec") + (hybrid ? "|" + url + "cia" : kind.Contains("Anno") && kind != "Anno" ? "|" + url + (ter ? "cta" : "cva") : "");
             string cn = "天地图" + regions[region] + (kind == "Anno" ? "注记地图" : sat ? "卫星地图" : ter ? "地形地图" : "电子地图");
