@@ -23,19 +23,6 @@ namespace SellaTia.MapControl.Demo.Forms
         /// </summary>
         private eStyle m_BaseStyle = eStyle.Office2010Silver;
 
-        public MainForm()
-        {
-            _loginWindow = new Login();
-            // ShowDialog blocks this thread with the login window's own message loop, so the
-            // splash keeps repainting while the constructor and MainForm_Load keep working on the
-            // UI thread.
-            Thread t = new Thread(StartLoginWindow);
-            t.Start();
-            SetLoginWindowsStatus("初始化运行环境...");
-            
-            InitializeComponent();
-        }
-        
         protected override void Dispose(bool disposing)
         {
             if (disposing)

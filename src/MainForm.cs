@@ -5,6 +5,7 @@ namespace SellaTia.MapControl.Demo.Forms
     using System.Windows.Forms;
     using System.Drawing;
     using System.ComponentModel;
+    using System.Threading;
 
     using log4net;
     using log4net.Config;
@@ -602,13 +603,20 @@ namespace SellaTia.MapControl.Demo.Forms
 
         public MainForm()
         {
+            _loginWindow = new Login();
+            // ShowDialog blocks this thread with the login window's own message loop, so the
+            // splash keeps repainting while the constructor and MainForm_Load keep working on the
+            // UI thread.
+            Thread t = new Thread(StartLoginWindow);
+            t.Start();
+            SetLoginWindowsStatus("初始化运行环境...");
             // Each += applies to a field that is still null, so each field ends up holding exactly
             // one handler. Adding the same handler again would make every invocation call it
             // twice. For a delegate with a return value, only the last handler's result is
             // returned.
-            this._initSheetLinesScale += this.InitSheetLinesScale;
-            this._isSheetLinesChecked += this.IsSheetLinesChecked;
-            this._isShowSheetLinesNameChecked += this.IsShowSheetLinesNameChecked;
+            this._initSheetLinesScale += this.SheetLinesInitScale;
+            this._isSheetLinesChecked += this.SheetLinesChecked;
+            this._isShowSheetLinesNameChecked += this.SheetLinesIsShowNameChecked;
 
             // Keys are the Chinese line-style names and must match exactly under the default
             // comparer. For example, "实线" gives DashStyle.Solid and "点点划线" gives
@@ -644,6 +652,8 @@ namespace SellaTia.MapControl.Demo.Forms
         /// </summary>
         void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Answering no to the exit prompt (MainForm_Closing) cancels the close; nothing is closed then.
+            if (e.Cancel) return;
             // Reading the MapForm property here, rather than the field, creates a map form if none
             // exists yet. That means there is always an instance to close. A form made this way is
             // closed and disposed without ever having been shown.
