@@ -12,7 +12,7 @@ namespace SellaTia.MapControl.Demo.Forms
             PictureBox pictureBox = new PictureBox();
             pictureBox.Image = global::SellaTia.MapControl.Demo.Properties.Resources.gif;
             pictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
-            this.AutoSize = true;
+            this.ClientSize = pictureBox.Image.Size;
             this.Controls.Add(pictureBox);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

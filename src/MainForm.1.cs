@@ -430,27 +430,22 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _appCommandExit
             // 
-            this._appCommandExit.Name = "_appCommandExit";
             this._appCommandExit.Executed += new System.EventHandler(this.AppCommandExit_Executed);
             // 
             // _appCommandTheme
             // 
-            this._appCommandTheme.Name = "_appCommandTheme";
             this._appCommandTheme.Executed += new System.EventHandler(this.AppCommandTheme_Executed);
             // 
             // _appStateCommand
             // 
-            this._appStateCommand.Name = "_appStateCommand";
             this._appStateCommand.Executed += new System.EventHandler(this.RibbonStateCommand_Executed);
             // 
             // _mapFormOpen
             // 
-            this._mapFormOpen.Name = "_mapFormOpen";
             this._mapFormOpen.Executed += new System.EventHandler(this.MapButton_Click);
             // 
             // _appCommandGoToUrl
             // 
-            this._appCommandGoToUrl.Name = "_appCommandGoToUrl";
             this._appCommandGoToUrl.Executed += new System.EventHandler(this.AppCommandGoToUrl_Executed);
             // 
             // _ribbonControl
@@ -637,7 +632,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _mapSwitchRibbonBar
             // 
-            this._mapSwitchRibbonBar.AutoSize = true;
             this._mapSwitchRibbonBar.Dock = DockStyle.Left;
             this._mapSwitchRibbonBar.Items.AddRange(new BaseItem[] {
             this._mapSwitchGalleryContainer});
@@ -681,7 +675,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _mapOpenRibbonBar
             // 
-            this._mapOpenRibbonBar.AutoSize = true;
             this._mapOpenRibbonBar.Dock = DockStyle.Left;
             this._mapOpenRibbonBar.Items.AddRange(new BaseItem[] {
             this._mapOpenAZDBButton,
@@ -710,7 +703,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _mapOperationRibbonBar
             // 
-            this._mapOperationRibbonBar.AutoSize = true;
             this._mapOperationRibbonBar.Dock = DockStyle.Left;
             this._mapOperationRibbonBar.Items.AddRange(new BaseItem[] {
             this._mapOperationPanButton,
@@ -787,7 +779,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // ribbonBar1
             // 
-            this.ribbonBar1.AutoSize = true;
             this.ribbonBar1.Dock = DockStyle.Left;
             this.ribbonBar1.Items.AddRange(new BaseItem[] {
             this.galleryContainer1});
@@ -827,7 +818,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _locationRibbonBar
             // 
-            this._locationRibbonBar.AutoSize = true;
             this._locationRibbonBar.Dock = DockStyle.Left;
             this._locationRibbonBar.Items.AddRange(new BaseItem[] {
             this._locationByAddressButton,
@@ -847,7 +837,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _rectifyRibbonBar
             // 
-            this._rectifyRibbonBar.AutoSize = true;
             this._rectifyRibbonBar.Dock = DockStyle.Left;
             this._rectifyRibbonBar.Items.AddRange(new BaseItem[] {
             this._rectifyLatlngButton});
@@ -859,7 +848,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _otherRibbonBar
             // 
-            this._otherRibbonBar.AutoSize = true;
             this._otherRibbonBar.Dock = DockStyle.Left;
             this._otherRibbonBar.Items.AddRange(new BaseItem[] {
             this._qqButton,
@@ -890,7 +878,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _graphicRibbonBar
             // 
-            this._graphicRibbonBar.AutoSize = true;
             this._graphicRibbonBar.Dock = DockStyle.Left;
             this._graphicRibbonBar.Items.AddRange(new BaseItem[] {
             this._graphicDrawMarkerButton,
@@ -937,7 +924,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _pcztRibbonBar
             // 
-            this._pcztRibbonBar.AutoSize = true;
             this._pcztRibbonBar.Dock = DockStyle.Left;
             this._pcztRibbonBar.Items.AddRange(new BaseItem[] {
             this._graphicPCZItemContainer,
@@ -950,13 +936,10 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicSelectProvinceCombo,
             this._graphicSelectCityCombo,
             this._graphicSelectZoneCombo});
-            this._graphicSelectProvinceCombo.ComboWidth = 120;
             this._graphicSelectProvinceCombo.Name = "_graphicSelectProvinceCombo";
             this._graphicSelectProvinceCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
-            this._graphicSelectCityCombo.ComboWidth = 120;
             this._graphicSelectCityCombo.Name = "_graphicSelectCityCombo";
             this._graphicSelectCityCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
-            this._graphicSelectZoneCombo.ComboWidth = 120;
             this._graphicSelectZoneCombo.Name = "_graphicSelectZoneCombo";
             this._graphicSelectZoneCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
             this._graphicTownItemContainer.LayoutOrientation = eOrientation.Vertical;
@@ -965,7 +948,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicSelectTownCombo,
             this._pcztCheckItemContainer,
             this._pcztLabelItem});
-            this._graphicSelectTownCombo.ComboWidth = 120;
             this._graphicSelectTownCombo.Name = "_graphicSelectTownCombo";
             this._graphicSelectTownCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
             this._pcztCheckItemContainer.Name = "_pcztCheckItemContainer";
@@ -981,7 +963,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _sheetlineRibbonBar
             // 
-            this._sheetlineRibbonBar.AutoSize = true;
             this._sheetlineRibbonBar.Dock = DockStyle.Left;
             this._sheetlineRibbonBar.Items.AddRange(new BaseItem[] {
             this._graphicSheetlineItemContainer});
@@ -995,14 +976,12 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicShowSheetlinesNameCombo});
             this._graphicEnableSheetlinesCheckbox.Name = "_graphicEnableSheetlinesCheckbox";
             this._graphicEnableSheetlinesCheckbox.Text = "分幅";
-            this._graphicDrawSheetlinesCombo.ComboWidth = 100;
             this._graphicDrawSheetlinesCombo.Name = "_graphicDrawSheetlinesCombo";
             this._graphicShowSheetlinesNameCombo.Name = "_graphicShowSheetlinesNameCombo";
             this._graphicShowSheetlinesNameCombo.Text = "显示名称";
             // 
             // _markerRibbonBar
             // 
-            this._markerRibbonBar.AutoSize = true;
             this._markerRibbonBar.Dock = DockStyle.Left;
             this._markerRibbonBar.Items.AddRange(new BaseItem[] {
             this._markerReadGpxButton,
@@ -1019,7 +998,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _measureRibbonBar
             // 
-            this._measureRibbonBar.AutoSize = true;
             this._measureRibbonBar.Dock = DockStyle.Left;
             this._measureRibbonBar.Items.AddRange(new BaseItem[] {
             this._measureDrawLineButton,
@@ -1038,7 +1016,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._superTabControl.Controls.Add(this.superTabControlPanel3);
             this._superTabControl.Controls.Add(this.superTabControlPanel4);
             this._superTabControl.Name = "_superTabControl";
-            this._superTabControl.SelectedTabIndex = 0;
             this._superTabControl.Size = new Size(800, 500);
             this._superTabControl.Tabs.AddRange(new BaseItem[] {
             this._settingSuperTabItem,
@@ -1156,7 +1133,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._productsButtonItem5,
             this._productsButtonItem6,
             this._productsButtonItem7});
-            this._aboutItemPanel.LayoutOrientation = eOrientation.Vertical;
             this._aboutItemPanel.Name = "_aboutItemPanel";
             this._productsButtonItem1.Command = this._appCommandGoToUrl;
             this._productsButtonItem1.CommandParameter = "http://www.vendor-site.example/";
@@ -1202,7 +1178,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _statusBar
             // 
-            this._statusBar.BarType = eBarType.StatusBar;
             this._statusBar.Dock = DockStyle.Bottom;
             this._statusBar.Items.AddRange(new BaseItem[] {
             this._statusMapInfoLabelItem,
@@ -1211,15 +1186,10 @@ namespace SellaTia.MapControl.Demo.Forms
             this._statusTileLoadProgressBar});
             this._statusBar.Name = "_statusBar";
             this._statusMapInfoLabelItem.Name = "_statusMapInfoLabelItem";
-            this._statusMapInfoLabelItem.Width = 160;
             this._statusTempInfoLabelItem.Name = "_statusTempInfoLabelItem";
-            this._statusTempInfoLabelItem.Width = 260;
             this._statusCorrdsInfoLabelItem.Name = "_statusCorrdsInfoLabelItem";
-            this._statusCorrdsInfoLabelItem.Width = 260;
             this._statusTileLoadProgressBar.Name = "_statusTileLoadProgressBar";
-            this._statusTileLoadProgressBar.ProgressType = eProgressItemType.Marquee;
             this._statusTileLoadProgressBar.Visible = false;
-            this._statusTileLoadProgressBar.Width = 120;
             // 
             // MainForm
             // 
