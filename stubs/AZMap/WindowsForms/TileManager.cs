@@ -40,15 +40,21 @@ namespace AZMap.WindowsForms
             }
         }
 
+        /// <summary>Drops every tile; workers still loading for the old tiles end unheard.</summary>
         internal void Clear()
         {
+            bool busy;
             lock (this.queue)
             {
                 this.queue.Clear();
                 this.pending.Clear();
                 this.cache.Clear();
                 this.generation++;
+                busy = this.workers > 0;
+                this.workers = 0;
             }
+            if (busy)
+                this.map.RaiseTileLoadComplete(this.watch.ElapsedMilliseconds);
         }
 
         /// <summary>The tile if loaded (its image null when the source had none), else null and a load is queued.</summary>
@@ -63,13 +69,13 @@ namespace AZMap.WindowsForms
                     return tile;
                 if (this.pending.Add(key))
                 {
-                    this.queue.Add(new object[] { provider, x, y, z, key, this.generation });
+                    this.queue.Add(new object[] { provider, x, y, z, key });
                     if (this.workers < 4)
                     {
                         start = this.workers++ == 0;
                         if (start)
                             this.watch.Restart();
-                        ThreadPool.QueueUserWorkItem(this.Work);
+                        new Thread(this.Work) { IsBackground = true }.Start(this.generation);
                     }
                 }
             }
@@ -85,6 +91,8 @@ namespace AZMap.WindowsForms
                 object[] job;
                 lock (this.queue)
                 {
+                    if ((int)state != this.generation)
+                        return;
                     if (this.queue.Count == 0)
                     {
                         if (--this.workers > 0)
@@ -105,8 +113,8 @@ namespace AZMap.WindowsForms
                 }
                 lock (this.queue)
                 {
-                    if ((int)job[5] != this.generation)
-                        continue;
+                    if ((int)state != this.generation)
+                        return;
                     if (this.cache.Count > 1000)
                         this.cache.Clear();
                     this.cache[(string)job[4]] = new Tile { Raw = image, Date = DateTime.Now };
