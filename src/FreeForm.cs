@@ -20,5 +20,16 @@ namespace SellaTia.MapControl.Demo.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
         }
+
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            // Esc 关闭对话框
+            if (keyData == Keys.Escape)
+            {
+                this.Close();
+                return true;
+            }
+            return base.ProcessDialogKey(keyData);
+        }
     }
 }
