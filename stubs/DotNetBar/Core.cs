@@ -110,10 +110,10 @@ namespace DevComponents.DotNetBar
 
         private void CommandChanged(object sender, EventArgs e)
         {
-            var v = View;
-            if (v != null && v.Owner != null && v.Owner.IsHandleCreated && v.Owner.InvokeRequired)
+            var c = (Control)View?.Owner ?? Cell;
+            if (c != null && c.IsHandleCreated && c.InvokeRequired)
             {
-                v.Owner.BeginInvoke((MethodInvoker)(() => CommandChanged(sender, e)));
+                c.BeginInvoke((MethodInvoker)(() => CommandChanged(sender, e)));
                 return;
             }
             if (_command.HasText) Text = _command.Text;
@@ -144,11 +144,29 @@ namespace DevComponents.DotNetBar
 
         internal void Sync()
         {
-            var v = View;
-            if (v == null) return;
-            var o = v.Owner;
-            if (o != null && o.IsHandleCreated && o.InvokeRequired) { o.BeginInvoke((MethodInvoker)Sync); return; }
-            UpdateView(v);
+            var c = (Control)View?.Owner ?? Cell;
+            if (c != null && c.IsHandleCreated && c.InvokeRequired) { c.BeginInvoke((MethodInvoker)Sync); return; }
+            if (View != null) UpdateView(View);
+            if (Cell != null)
+            {
+                Cell.Visible = _visible;
+                Cell.Enabled = _enabled;
+                Cell.Parent?.PerformLayout();
+            }
+        }
+
+        // The control that shows this item inside an ItemBox: by default a one-item ToolStrip.
+        internal Control Cell;
+
+        internal virtual Control GetCell()
+        {
+            if (Cell == null)
+            {
+                var s = new Strip(false) { Padding = Padding.Empty };
+                s.Items.Add(GetView());
+                Cell = s;
+            }
+            return Cell;
         }
 
         internal virtual void UpdateView(ToolStripItem v)
@@ -179,6 +197,8 @@ namespace DevComponents.DotNetBar
                     var v = i.View;
                     if (v != null && v.Owner != null && v.Owner.IsHandleCreated && v.Owner.Visible)
                         return v.Owner.RectangleToScreen(v.Bounds);
+                    if (i.Cell != null && i.Cell.IsHandleCreated && i.Cell.Visible)
+                        return i.Cell.RectangleToScreen(i.Cell.ClientRectangle);
                 }
                 var f = Form.ActiveForm;
                 return f != null ? new Rectangle(f.Location, new Size(10, 10)) : Rectangle.Empty;
@@ -193,10 +213,78 @@ namespace DevComponents.DotNetBar
         {
             GripStyle = ToolStripGripStyle.Hidden;
             CanOverflow = false;
+            ShowItemToolTips = false;
             Dock = DockStyle.None;
             AutoSize = true;
             LayoutStyle = vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
             Renderer = StyleManager.Renderer;
+        }
+    }
+
+    // Lays out the cells of its items in a row or a column; large buttons take the row's full height.
+    internal class ItemBox : Panel
+    {
+        private readonly SubItemsCollection _items;
+        private readonly bool _fixed;
+        private Size _last;
+        internal bool Vertical;
+
+        public ItemBox(SubItemsCollection items, bool vertical, bool fixedSize)
+        {
+            _items = items;
+            Vertical = vertical;
+            _fixed = fixedSize;
+            BackColor = Color.Transparent;
+            Rebuild();
+        }
+
+        internal void Rebuild()
+        {
+            SuspendLayout();
+            Controls.Clear();
+            foreach (var i in _items) Controls.Add(i.GetCell());
+            ResumeLayout();
+            PerformLayout();
+        }
+
+        private static Size Pref(Control c)
+        {
+            var st = c as Strip;
+            if (st == null || st.Items.Count == 0) return c is ItemBox ? c.PreferredSize : c.Size;
+            var v = st.Items[0];
+            var s = v.GetPreferredSize(Size.Empty);
+            return new Size(s.Width + v.Margin.Horizontal + 2, s.Height + v.Margin.Vertical + 2);
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            int a = 0, b = 0;
+            foreach (var i in _items)
+            {
+                if (!i.Visible || i.Cell == null) continue;
+                var s = Pref(i.Cell);
+                if (Vertical) { a = Math.Max(a, s.Width); b += s.Height; }
+                else { a += s.Width; b = Math.Max(b, s.Height); }
+            }
+            return new Size(a, b);
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            int p = 0;
+            foreach (var i in _items)
+            {
+                var c = i.Cell;
+                if (c == null || !i.Visible) continue;
+                var s = Pref(c);
+                if (Vertical) { c.SetBounds(0, p, c is Strip ? Math.Max(s.Width, Width) : s.Width, s.Height); p += s.Height; }
+                else { c.SetBounds(p, 0, s.Width, c is Strip ? Math.Max(s.Height, Height) : s.Height); p += s.Width; }
+            }
+            var m = GetPreferredSize(Size.Empty);
+            if (m == _last) return;
+            _last = m;
+            if (!_fixed) Size = m;
+            Parent?.PerformLayout();
         }
     }
 }

@@ -99,7 +99,7 @@ namespace DevComponents.DotNetBar
             base.UpdateView(v);
             if (v is ToolStripMenuItem) ((ToolStripMenuItem)v).Checked = _checked;
             if (v is ToolStripButton) ((ToolStripButton)v).Checked = _checked;
-            v.Font = new Font(v.Font, _bold ? FontStyle.Bold : FontStyle.Regular);
+            if (_bold) v.Font = new Font(v.Font, FontStyle.Bold);
             if (!InMenu && Parent == null && (_imagePosition == eImagePosition.Top || Image != null && Image.Height > 20))
             {
                 v.TextImageRelation = _imagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
@@ -198,7 +198,7 @@ namespace DevComponents.DotNetBar
             base.UpdateView(v);
             if (!_back.IsEmpty) v.BackColor = _back;
             if (!_fore.IsEmpty) v.ForeColor = _fore;
-            v.Font = new Font(v.Font, _bold ? FontStyle.Bold : FontStyle.Regular);
+            if (_bold) v.Font = new Font(v.Font, FontStyle.Bold);
             v.Padding = new Padding(PaddingLeft, PaddingTop, 0, PaddingBottom);
             v.TextAlign = ContentAlignment.MiddleLeft;
         }
@@ -220,6 +220,7 @@ namespace DevComponents.DotNetBar
     public abstract class HostItem : BaseItem
     {
         internal abstract Control HostedControl { get; }
+        internal override Control GetCell() { return Cell ?? (Cell = HostedControl); }
 
         internal override ToolStripItem CreateView()
         {
@@ -373,35 +374,24 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class ItemContainer : HostItem
+    public class ItemContainer : BaseItem
     {
-        private Strip _strip;
+        private ItemBox _box;
         private eOrientation _orientation;
 
         public eOrientation LayoutOrientation
         {
             get { return _orientation; }
-            set { _orientation = value; if (_strip != null) _strip.LayoutStyle = value == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow; }
+            set { _orientation = value; if (_box != null) { _box.Vertical = value == eOrientation.Vertical; _box.PerformLayout(); } }
         }
 
-        internal override Control HostedControl
+        internal override Control GetCell()
         {
-            get
-            {
-                if (_strip == null)
-                {
-                    _strip = new Strip(_orientation == eOrientation.Vertical) { Padding = new Padding(0) };
-                    _strip.SizeChanged += (s, e) => Sync();
-                    SubItems.FillInto(_strip.Items);
-                }
-                return _strip;
-            }
+            return Cell ?? (Cell = _box = new ItemBox(SubItems, _orientation == eOrientation.Vertical, false));
         }
 
-        internal override void SubItemsChanged()
-        {
-            if (_strip != null) SubItems.FillInto(_strip.Items);
-        }
+        internal override ToolStripItem CreateView() { return new ToolStripControlHost(GetCell()); }
+        internal override void SubItemsChanged() { _box?.Rebuild(); }
     }
 
     public class GalleryContainer : ItemContainer

@@ -103,6 +103,7 @@ namespace DevComponents.DotNetBar
     public class Balloon : Form
     {
         private Color _borderColor = Color.Gray;
+        private bool _autoClose;
         private static readonly Rectangle CloseBox = new Rectangle(0, 4, 16, 16);
 
         public Balloon()
@@ -123,14 +124,32 @@ namespace DevComponents.DotNetBar
             var screen = Screen.FromPoint(r.Location).WorkingArea;
             Location = new Point(Math.Max(screen.Left, Math.Min(r.Left, screen.Right - Width)),
                 r.Bottom + Height > screen.Bottom ? Math.Max(screen.Top, r.Top - Height) : r.Bottom);
-            if (autoClose && Owner != null)
-            {
-                EventHandler closer = null;
-                closer = (s, e) => { Owner.Activated -= closer; if (!IsDisposed) Close(); };
-                Owner.Activated += closer;
-                FormClosed += (s, e) => { if (Owner != null) Owner.Activated -= closer; };
-            }
+            _autoClose = autoClose;
             Show();
+        }
+
+        // With autoClose a mouse press in the owner's window closes the balloon.
+        private class Closer : IMessageFilter
+        {
+            internal Balloon B;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x201 && m.Msg != 0x204 && m.Msg != 0xA1) return false;
+                var c = Control.FromChildHandle(m.HWnd);
+                if (c != null && B.Owner != null && c.TopLevelControl == B.Owner && !B.IsDisposed)
+                    B.BeginInvoke((MethodInvoker)B.Close);
+                return false;
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (!_autoClose) return;
+            var f = new Closer { B = this };
+            Application.AddMessageFilter(f);
+            FormClosed += (s, a) => Application.RemoveMessageFilter(f);
         }
 
         protected override void OnPaint(PaintEventArgs e)

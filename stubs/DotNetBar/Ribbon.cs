@@ -87,7 +87,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int h = _head.PreferredSize.Height;
+            int h = _head.Font.Height + 12;
             _head.SetBounds(0, 0, Width, h);
             foreach (var p in Controls.OfType<RibbonPanel>())
                 p.SetBounds(0, h, Width, Math.Max(0, Height - h));
@@ -124,13 +124,13 @@ namespace DevComponents.DotNetBar
 
     public class RibbonBar : Control
     {
-        private readonly Strip _strip = new Strip(false) { Padding = new Padding(1) };
+        private readonly ItemBox _body;
 
         public RibbonBar()
         {
-            Items = new SubItemsCollection(null, () => { Items.FillInto(_strip.Items); Parent?.PerformLayout(); }) { Host = this };
-            Controls.Add(_strip);
-            _strip.SizeChanged += (s, e) => Parent?.PerformLayout();
+            Items = new SubItemsCollection(null, () => _body.Rebuild()) { Host = this };
+            _body = new ItemBox(Items, false, true);
+            Controls.Add(_body);
             DoubleBuffered = true;
         }
 
@@ -138,13 +138,13 @@ namespace DevComponents.DotNetBar
 
         internal int PreferredWidth
         {
-            get { return Math.Max(_strip.PreferredSize.Width, TextRenderer.MeasureText(Text ?? "", Font).Width + 8) + 6; }
+            get { return Math.Max(_body.PreferredSize.Width, TextRenderer.MeasureText(Text ?? "", Font).Width + 8) + 6; }
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            var s = _strip.PreferredSize;
-            _strip.SetBounds(2, 1, Math.Max(s.Width, Width - 6), Math.Max(s.Height, Height - TitleHeight - 2));
+            _body.SetBounds(2, 1, Math.Max(0, Width - 6), Math.Max(0, Height - TitleHeight - 2));
+            if (Width != PreferredWidth) Parent?.PerformLayout();
         }
 
         private int TitleHeight { get { return Font.Height + 4; } }
@@ -179,12 +179,11 @@ namespace DevComponents.DotNetBar
 
     public class ItemPanel : Control
     {
-        private readonly Strip _strip = new Strip(true) { Dock = DockStyle.Fill, AutoSize = false };
-
         public ItemPanel()
         {
-            Items = new SubItemsCollection(null, () => Items.FillInto(_strip.Items)) { Host = this };
-            Controls.Add(_strip);
+            ItemBox box = null;
+            Items = new SubItemsCollection(null, () => box.Rebuild()) { Host = this };
+            Controls.Add(box = new ItemBox(Items, true, false));
         }
 
         public SubItemsCollection Items { get; private set; }
