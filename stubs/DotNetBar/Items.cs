@@ -22,7 +22,8 @@ namespace DevComponents.DotNetBar
         public int ImagePaddingVertical { get; set; }
         public Point NotificationMarkOffset { get; set; }
         public int NotificationMarkSize { get; set; }
-        public bool Checked { get { return _checked; } set { _checked = value; Sync(); } }
+        public bool Checked { get { return _checked; } set { _checked = value; Sync(); OnCheckedChanged(); } }
+        internal virtual void OnCheckedChanged() { }
         public bool FontBold { get { return _bold; } set { _bold = value; Sync(); } }
         public eImagePosition ImagePosition { get { return _imagePosition; } set { _imagePosition = value; Sync(); } }
         public string NotificationMarkText { get { return _mark; } set { _mark = value; Sync(); View?.Invalidate(); } }
@@ -420,10 +421,7 @@ namespace DevComponents.DotNetBar
 
         internal override void FillDropDown(ToolStripDropDownItem dd)
         {
-            var grid = new ColorGrid();
-            grid.Preview += c => ColorPreview?.Invoke(this, new ColorPreviewEventArgs(c));
-            grid.Picked += c => { SelectedColor = c; OnClick(); dd.HideDropDown(); };
-            dd.DropDown = ColorGrid.DropDownFor(grid);
+            dd.DropDown = ColorMenu.Create(c => ColorPreview?.Invoke(this, new ColorPreviewEventArgs(c)), c => { SelectedColor = c; OnClick(); });
         }
     }
 
@@ -464,7 +462,9 @@ namespace DevComponents.DotNetBar
 
     public class RibbonTabItem : ButtonItem
     {
-        public RibbonPanel Panel { get; set; }
+        private RibbonPanel _panel;
+        public RibbonPanel Panel { get { return _panel; } set { _panel = value; OnCheckedChanged(); } }
+        internal override void OnCheckedChanged() { (Owning?.Host as RibbonControl)?.TabChecked(this); }
         public RibbonTabItemGroup Group { get; set; }
 
         internal override ToolStripItem CreateView()
@@ -488,7 +488,8 @@ namespace DevComponents.DotNetBar
     public class SuperTabItem : BaseItem
     {
         private bool _selected;
-        public Control AttachedControl { get; set; }
+        private Control _attached;
+        public Control AttachedControl { get { return _attached; } set { _attached = value; (Owning?.Host as SuperTabControl)?.Reshow(); } }
         internal bool Selected { get { return _selected; } set { _selected = value; Sync(); } }
 
         internal override ToolStripItem CreateView()

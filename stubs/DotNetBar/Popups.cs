@@ -5,59 +5,26 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    // A grid of colour swatches: hovering previews a colour, a click picks it.
-    internal class ColorGrid : Control
+    // The colour choices: a drop-down menu of swatches; hovering previews a colour, a click picks it.
+    internal static class ColorMenu
     {
-        private static readonly int[] Colors =
-        {
-            0xFFFFFF, 0x000000, 0xEEECE1, 0x1F497D, 0x4F81BD, 0xC0504D, 0x9BBB59, 0x8064A2, 0x4BACC6, 0xF79646,
-            0xF2F2F2, 0x7F7F7F, 0xDDD9C3, 0xC6D9F0, 0xDBE5F1, 0xF2DCDB, 0xEBF1DD, 0xE5E0EC, 0xDBEEF3, 0xFDEADA,
-            0xBFBFBF, 0x404040, 0x938953, 0x548DD4, 0x95B3D7, 0xD99694, 0xC3D69B, 0xB2A2C7, 0x92CDDC, 0xFAC08F,
-            0xC00000, 0xFF0000, 0xFFC000, 0xFFFF00, 0x92D050, 0x00B050, 0x00B0F0, 0x0070C0, 0x002060, 0x7030A0,
-        };
-        private const int Cell = 18;
-        public event Action<Color> Preview, Picked;
+        private static readonly string[] Names = { "红色", "橙色", "黄色", "绿色", "青色", "蓝色", "深蓝", "紫色", "粉色", "棕色", "灰色", "黑色", "白色" };
+        private static readonly int[] Rgb = { 0xE53935, 0xFB8C00, 0xFDD835, 0x43A047, 0x00ACC1, 0x1E88E5, 0x1A237E, 0x8E24AA, 0xF06292, 0x795548, 0x9E9E9E, 0x000000, 0xFFFFFF };
 
-        public ColorGrid()
+        internal static ToolStripDropDownMenu Create(Action<Color> preview, Action<Color> picked)
         {
-            Size = new Size(10 * Cell + 4, 4 * Cell + 4);
-            DoubleBuffered = true;
-        }
-
-        private Color At(Point p)
-        {
-            int i = (p.Y - 2) / Cell * 10 + (p.X - 2) / Cell;
-            return p.X < 2 || p.Y < 2 || i < 0 || i >= Colors.Length || (p.X - 2) / Cell > 9 ? Color.Empty : Color.FromArgb(255, Color.FromArgb(Colors[i]));
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            e.Graphics.Clear(Color.White);
-            for (int i = 0; i < Colors.Length; i++)
+            var m = new ToolStripDropDownMenu { Renderer = StyleManager.Renderer, ShowImageMargin = true };
+            for (int i = 0; i < Names.Length; i++)
             {
-                var r = new Rectangle(2 + i % 10 * Cell + 1, 2 + i / 10 * Cell + 1, Cell - 3, Cell - 3);
-                using (var b = new SolidBrush(Color.FromArgb(255, Color.FromArgb(Colors[i])))) e.Graphics.FillRectangle(b, r);
-                e.Graphics.DrawRectangle(Pens.Gray, r);
+                var c = Color.FromArgb(255, Color.FromArgb(Rgb[i]));
+                var img = new Bitmap(16, 16);
+                using (var g = Graphics.FromImage(img)) { g.Clear(c); g.DrawRectangle(Pens.Gray, 0, 0, 15, 15); }
+                var it = new ToolStripMenuItem(Names[i], img);
+                if (preview != null) it.MouseEnter += (s, e) => preview(c);
+                it.Click += (s, e) => picked(c);
+                m.Items.Add(it);
             }
-        }
-
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            var c = At(e.Location);
-            if (!c.IsEmpty) Preview?.Invoke(c);
-        }
-
-        protected override void OnMouseClick(MouseEventArgs e)
-        {
-            var c = At(e.Location);
-            if (!c.IsEmpty) Picked?.Invoke(c);
-        }
-
-        internal static ToolStripDropDown DropDownFor(ColorGrid grid)
-        {
-            var dd = new ToolStripDropDown { Padding = Padding.Empty };
-            dd.Items.Add(new ToolStripControlHost(grid) { AutoSize = false, Size = grid.Size, Margin = Padding.Empty });
-            return dd;
+            return m;
         }
     }
 
@@ -80,12 +47,7 @@ namespace DevComponents.DotNetBar
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            if (_dropDown == null)
-            {
-                var grid = new ColorGrid();
-                grid.Picked += c => { _dropDown.Close(); SelectedColor = c; };
-                _dropDown = ColorGrid.DropDownFor(grid);
-            }
+            if (_dropDown == null) _dropDown = ColorMenu.Create(null, c => SelectedColor = c);
             _dropDown.Show(this, new Point(0, Height));
         }
 

@@ -66,8 +66,14 @@ namespace DevComponents.DotNetBar
 
         internal void SelectTab(RibbonTabItem tab)
         {
-            foreach (var t in Items.OfType<RibbonTabItem>()) t.Checked = t == tab;
+            tab.Checked = true;
             foreach (var b in Items.OfType<Office2007StartButton>()) b.Expanded = false;
+        }
+
+        internal void TabChecked(RibbonTabItem tab)
+        {
+            if (tab.Checked)
+                foreach (var t in Items.OfType<RibbonTabItem>()) if (t != tab && t.Checked) t.Checked = false;
             ShowSelectedPanel();
         }
 
@@ -191,22 +197,21 @@ namespace DevComponents.DotNetBar
 
     public class SuperTabControlPanel : Panel
     {
-        public SuperTabItem TabItem { get; set; }
+        private SuperTabItem _tabItem;
+        public SuperTabItem TabItem { get { return _tabItem; } set { _tabItem = value; (Parent as SuperTabControl)?.Reshow(); } }
     }
 
     public class SuperTabControl : Control
     {
-        private readonly Strip _strip = new Strip(true) { Padding = new Padding(4, 8, 4, 4) };
+        private readonly ItemBox _strip;
 
         public SuperTabControl()
         {
             Tabs = new SubItemsCollection(null, Rebuild) { Host = this };
-            Controls.Add(_strip);
-            _strip.Font = new Font(Font.FontFamily, 10.5f);
+            Controls.Add(_strip = new ItemBox(Tabs, true, true));
         }
 
         public SubItemsCollection Tabs { get; private set; }
-        public event EventHandler SelectedTabChanged;
 
         public SuperTabItem SelectedTab
         {
@@ -216,7 +221,7 @@ namespace DevComponents.DotNetBar
 
         private void Rebuild()
         {
-            Tabs.FillInto(_strip.Items);
+            _strip.Rebuild();
             if (SelectedTab == null) Select(Tabs.OfType<SuperTabItem>().FirstOrDefault());
         }
 
@@ -226,18 +231,25 @@ namespace DevComponents.DotNetBar
             foreach (Control c in Controls)
                 if (c != _strip) c.Visible = tab != null && (tab.AttachedControl == c || (c as SuperTabControlPanel)?.TabItem == tab);
             PerformLayout();
-            SelectedTabChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        internal void Reshow() { Select(SelectedTab); }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control != _strip) Select(SelectedTab);
+            if (e.Control != _strip) Reshow();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) Reshow();
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int w = Math.Max(140, _strip.PreferredSize.Width);
+            int w = Math.Max(140, _strip.PreferredSize.Width + 8);
             _strip.SetBounds(0, 0, w, Height);
             foreach (Control c in Controls)
                 if (c != _strip) c.SetBounds(w, 0, Math.Max(0, Width - w), Height);
