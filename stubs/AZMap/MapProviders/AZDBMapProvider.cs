@@ -21,7 +21,7 @@ namespace AZMap.MapProviders
         private long minX, minY, maxX, maxY;
 
         public AZDBMapProvider()
-            : base("AZDBMap", "离线地图", PureProjection.Mercator, 0, 18, null)
+            : base("离线地图", PureProjection.Mercator, 0, 18, null)
         {
         }
 
@@ -29,7 +29,6 @@ namespace AZMap.MapProviders
         {
             this.connection = new SqliteConnection("Data Source=" + setting.AZDBFile + ";Version=3;Read Only=True");
             this.connection.Open();
-            this.Name = "AZDB:" + setting.AZDBFile;
             this.CnName = Path.GetFileNameWithoutExtension(setting.AZDBFile);
             using (var cmd = new SqliteCommand("SELECT MIN(zoom), MAX(zoom) FROM tiles", this.connection))
             using (var reader = cmd.ExecuteReader())
@@ -62,7 +61,7 @@ namespace AZMap.MapProviders
             return RectLatLng.FromLTRB(tl.Lng, tl.Lat, br.Lng, br.Lat);
         }
 
-        public override Image GetTileImage(long x, long y, int z)
+        internal override Image GetTileImage(long x, long y, int z)
         {
             byte[] bytes;
             lock (this.connection)

@@ -36,8 +36,6 @@ namespace AZMap.MapProviders
 
         internal string Url;
 
-        public string Name { get; protected set; }
-
         public string CnName { get; protected set; }
 
         public PureProjection Projection { get; protected set; }
@@ -46,9 +44,8 @@ namespace AZMap.MapProviders
 
         public int? MaxZoom { get; protected set; }
 
-        internal AZMapProvider(string name, string cnName, PureProjection projection, int minZoom, int maxZoom, string url)
+        internal AZMapProvider(string cnName, PureProjection projection, int minZoom, int maxZoom, string url)
         {
-            this.Name = name;
             this.CnName = cnName;
             this.Projection = projection;
             this.MinZoom = minZoom;
@@ -57,7 +54,7 @@ namespace AZMap.MapProviders
         }
 
         /// <summary>The tile's image, or null where the source has none.</summary>
-        public virtual Image GetTileImage(long x, long y, int z)
+        internal virtual Image GetTileImage(long x, long y, int z)
         {
             Bitmap result = null;
             foreach (string template in this.Url.Split('|'))
@@ -73,7 +70,7 @@ namespace AZMap.MapProviders
             return result;
         }
 
-        protected virtual string MakeUrl(string t, long x, long y, int z)
+        internal virtual string MakeUrl(string t, long x, long y, int z)
         {
             long ty = (1L << z) - 1 - y;
             var q = new StringBuilder();
@@ -108,25 +105,20 @@ namespace AZMap.MapProviders
                 throw;
             }
         }
-
-        public override string ToString()
-        {
-            return this.CnName;
-        }
     }
 
     /// <summary>Baidu's personal styled map: the style id goes into the tile URL.</summary>
     public class BaiduStyleMapProvider : AZMapProvider
     {
         internal BaiduStyleMapProvider()
-            : base("BaiduStyleMap", "百度个性化地图", PureProjection.Baidu, 3, 19, "http://api{s}.map.bdimg.com/customimage/tile?x={x}&y={by}&z={z}&scale=1&customid={style}")
+            : base("百度个性化地图", PureProjection.Baidu, 3, 19, "http://api{s}.map.bdimg.com/customimage/tile?x={x}&y={by}&z={z}&scale=1&customid={style}")
         {
             this.Style = "light";
         }
 
         public string Style { get; set; }
 
-        protected override string MakeUrl(string t, long x, long y, int z)
+        internal override string MakeUrl(string t, long x, long y, int z)
         {
             return base.MakeUrl(t, x, y, z).Replace("{style}", this.Style);
         }

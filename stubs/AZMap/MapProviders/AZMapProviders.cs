@@ -110,7 +110,7 @@ namespace AZMap.MapProviders
 
         private static void Add(string tag, string cnName, PureProjection projection, int min, int max, string url)
         {
-            All[tag] = new AZMapProvider(tag, cnName, projection, min, max, url);
+            All[tag] = new AZMapProvider(cnName, projection, min, max, url);
         }
 
         /// <summary>The provider a ribbon Tag names, or null for a name not known.</summary>

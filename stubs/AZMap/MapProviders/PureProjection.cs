@@ -52,13 +52,13 @@ namespace AZMap.MapProviders
             return Math.Max(0, Math.Min(this.Res.Length - 1, z));
         }
 
-        public bool IsValidTile(long x, long y, int z)
+        internal bool IsValidTile(long x, long y, int z)
         {
             return this.Cols == null || (x >= 0 && y >= 0 && x < this.Cols[Level(z)] && y < this.Rows[Level(z)]);
         }
 
         /// <summary>World pixel of a point at zoom z.</summary>
-        public void FromLatLngToPixel(PointLatLng p, int z, out double px, out double py)
+        internal void FromLatLngToPixel(PointLatLng p, int z, out double px, out double py)
         {
             double wx = p.Lng, wy = p.Lat;
             if (!this.Geographic)
@@ -72,7 +72,7 @@ namespace AZMap.MapProviders
             py = (this.OY[z] - wy) / this.Res[z];
         }
 
-        public PointLatLng FromPixelToLatLng(double px, double py, int z)
+        internal PointLatLng FromPixelToLatLng(double px, double py, int z)
         {
             z = Level(z);
             double wx = this.OX[z] + px * this.Res[z], wy = this.OY[z] - py * this.Res[z];

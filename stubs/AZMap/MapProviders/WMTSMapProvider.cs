@@ -19,7 +19,7 @@ namespace AZMap.MapProviders
         private RectLatLng bounds;
 
         public WMTSMapProvider()
-            : base("WMTSMap", "WMTS服务", PureProjection.Mercator, 0, 18, null)
+            : base("WMTS服务", PureProjection.Mercator, 0, 18, null)
         {
         }
 
@@ -39,7 +39,6 @@ namespace AZMap.MapProviders
             XElement styleElement = styles.FirstOrDefault(s => (string)s.Attribute("isDefault") == "true") ?? styles.FirstOrDefault();
             string style = styleElement == null ? "default" : styleElement.Element(O + "Identifier").Value;
             string format = (string)layer.Element(W + "Format") ?? "image/png";
-            this.Name = "WMTS:" + setting.WMTSUrl;
             this.CnName = (string)layer.Element(O + "Title") ?? id;
 
             XElement set = doc.Descendants(W + "TileMatrixSet").First(s => (string)s.Element(O + "Identifier") == setId);
@@ -96,7 +95,7 @@ namespace AZMap.MapProviders
             return this.bounds;
         }
 
-        protected override string MakeUrl(string t, long x, long y, int z)
+        internal override string MakeUrl(string t, long x, long y, int z)
         {
             return base.MakeUrl(t, x, y, z).Replace("{m}", Uri.EscapeDataString(this.matrixIds[Math.Max(0, Math.Min(z, this.matrixIds.Length - 1))]));
         }
