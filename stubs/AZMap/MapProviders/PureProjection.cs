@@ -58,7 +58,7 @@ namespace AZMap.MapProviders
         }
 
         /// <summary>World pixel of a point at zoom z.</summary>
-        internal void FromLatLngToPixel(PointLatLng p, int z, out double px, out double py)
+        public void FromLatLngToPixel(PointLatLng p, int z, out double px, out double py)
         {
             double wx = p.Lng, wy = p.Lat;
             if (!this.Geographic)
