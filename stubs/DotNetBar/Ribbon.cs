@@ -66,8 +66,14 @@ namespace DevComponents.DotNetBar
 
         internal void SelectTab(RibbonTabItem tab)
         {
-            foreach (var t in Items.OfType<RibbonTabItem>()) t.Checked = t == tab;
+            tab.Checked = true;
             foreach (var b in Items.OfType<Office2007StartButton>()) b.Expanded = false;
+        }
+
+        internal void TabChecked(RibbonTabItem tab)
+        {
+            if (tab.Checked)
+                foreach (var t in Items.OfType<RibbonTabItem>()) if (t != tab && t.Checked) t.Checked = false;
             ShowSelectedPanel();
         }
 
@@ -87,7 +93,7 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int h = _head.PreferredSize.Height;
+            int h = _head.Font.Height + 12;
             _head.SetBounds(0, 0, Width, h);
             foreach (var p in Controls.OfType<RibbonPanel>())
                 p.SetBounds(0, h, Width, Math.Max(0, Height - h));
@@ -124,13 +130,13 @@ namespace DevComponents.DotNetBar
 
     public class RibbonBar : Control
     {
-        private readonly Strip _strip = new Strip(false) { Padding = new Padding(1) };
+        private readonly ItemBox _body;
 
         public RibbonBar()
         {
-            Items = new SubItemsCollection(null, () => { Items.FillInto(_strip.Items); Parent?.PerformLayout(); }) { Host = this };
-            Controls.Add(_strip);
-            _strip.SizeChanged += (s, e) => Parent?.PerformLayout();
+            Items = new SubItemsCollection(null, () => _body.Rebuild()) { Host = this };
+            _body = new ItemBox(Items, false, true);
+            Controls.Add(_body);
             DoubleBuffered = true;
         }
 
@@ -138,13 +144,13 @@ namespace DevComponents.DotNetBar
 
         internal int PreferredWidth
         {
-            get { return Math.Max(_strip.PreferredSize.Width, TextRenderer.MeasureText(Text ?? "", Font).Width + 8) + 6; }
+            get { return Math.Max(_body.PreferredSize.Width, TextRenderer.MeasureText(Text ?? "", Font).Width + 8) + 6; }
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            var s = _strip.PreferredSize;
-            _strip.SetBounds(2, 1, Math.Max(s.Width, Width - 6), Math.Max(s.Height, Height - TitleHeight - 2));
+            _body.SetBounds(2, 1, Math.Max(0, Width - 6), Math.Max(0, Height - TitleHeight - 2));
+            if (Width != PreferredWidth) Parent?.PerformLayout();
         }
 
         private int TitleHeight { get { return Font.Height + 4; } }
@@ -179,12 +185,11 @@ namespace DevComponents.DotNetBar
 
     public class ItemPanel : Control
     {
-        private readonly Strip _strip = new Strip(true) { Dock = DockStyle.Fill, AutoSize = false };
-
         public ItemPanel()
         {
-            Items = new SubItemsCollection(null, () => Items.FillInto(_strip.Items)) { Host = this };
-            Controls.Add(_strip);
+            ItemBox box = null;
+            Items = new SubItemsCollection(null, () => box.Rebuild()) { Host = this };
+            Controls.Add(box = new ItemBox(Items, true, false));
         }
 
         public SubItemsCollection Items { get; private set; }
@@ -192,22 +197,21 @@ namespace DevComponents.DotNetBar
 
     public class SuperTabControlPanel : Panel
     {
-        public SuperTabItem TabItem { get; set; }
+        private SuperTabItem _tabItem;
+        public SuperTabItem TabItem { get { return _tabItem; } set { _tabItem = value; (Parent as SuperTabControl)?.Reshow(); } }
     }
 
     public class SuperTabControl : Control
     {
-        private readonly Strip _strip = new Strip(true) { Padding = new Padding(4, 8, 4, 4) };
+        private readonly ItemBox _strip;
 
         public SuperTabControl()
         {
             Tabs = new SubItemsCollection(null, Rebuild) { Host = this };
-            Controls.Add(_strip);
-            _strip.Font = new Font(Font.FontFamily, 10.5f);
+            Controls.Add(_strip = new ItemBox(Tabs, true, true));
         }
 
         public SubItemsCollection Tabs { get; private set; }
-        public event EventHandler SelectedTabChanged;
 
         public SuperTabItem SelectedTab
         {
@@ -217,7 +221,7 @@ namespace DevComponents.DotNetBar
 
         private void Rebuild()
         {
-            Tabs.FillInto(_strip.Items);
+            _strip.Rebuild();
             if (SelectedTab == null) Select(Tabs.OfType<SuperTabItem>().FirstOrDefault());
         }
 
@@ -227,18 +231,25 @@ namespace DevComponents.DotNetBar
             foreach (Control c in Controls)
                 if (c != _strip) c.Visible = tab != null && (tab.AttachedControl == c || (c as SuperTabControlPanel)?.TabItem == tab);
             PerformLayout();
-            SelectedTabChanged?.Invoke(this, EventArgs.Empty);
         }
+
+        internal void Reshow() { Select(SelectedTab); }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control != _strip) Select(SelectedTab);
+            if (e.Control != _strip) Reshow();
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) Reshow();
         }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int w = Math.Max(140, _strip.PreferredSize.Width);
+            int w = Math.Max(140, _strip.PreferredSize.Width + 8);
             _strip.SetBounds(0, 0, w, Height);
             foreach (Control c in Controls)
                 if (c != _strip) c.SetBounds(w, 0, Math.Max(0, Width - w), Height);
