@@ -227,7 +227,8 @@ namespace DevComponents.DotNetBar
         private readonly SubItemsCollection _items;
         private readonly bool _fixed;
         private Size _last;
-        internal bool Vertical;
+        internal bool Vertical, Wrap;
+        internal int MaxHeight;
 
         public ItemBox(SubItemsCollection items, bool vertical, bool fixedSize)
         {
@@ -247,17 +248,39 @@ namespace DevComponents.DotNetBar
             PerformLayout();
         }
 
-        private static Size Pref(Control c)
+        private Size Pref(Control c)
         {
+            var box = c as ItemBox;
+            if (box != null) { box.MaxHeight = Vertical ? 0 : Height; return box.PreferredSize; }
             var st = c as Strip;
-            if (st == null || st.Items.Count == 0) return c is ItemBox ? c.PreferredSize : c.Size;
+            if (st == null || st.Items.Count == 0) return c.Size;
             var v = st.Items[0];
             var s = v.GetPreferredSize(Size.Empty);
             return new Size(s.Width + v.Margin.Horizontal + 2, s.Height + v.Margin.Vertical + 2);
         }
 
+        // A wrapping box (gallery) puts its cells in a grid of as many rows as its height holds.
+        private int Rows(out Size cell, out int n)
+        {
+            cell = Size.Empty;
+            n = 0;
+            foreach (var i in _items)
+            {
+                if (!i.Visible || i.Cell == null) continue;
+                var s = Pref(i.Cell);
+                cell = new Size(Math.Max(cell.Width, s.Width), Math.Max(cell.Height, s.Height));
+                n++;
+            }
+            return Math.Max(1, Math.Min(n, cell.Height > 0 ? MaxHeight / cell.Height : 1));
+        }
+
         public override Size GetPreferredSize(Size proposedSize)
         {
+            if (Wrap)
+            {
+                Size cell; int n, rows = Rows(out cell, out n);
+                return new Size((n + rows - 1) / rows * cell.Width, rows * cell.Height);
+            }
             int a = 0, b = 0;
             foreach (var i in _items)
             {
@@ -271,13 +294,16 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            int p = 0;
+            int p = 0, k = 0, cols = 1;
+            Size cell = Size.Empty;
+            if (Wrap) { int n, rows = Rows(out cell, out n); cols = Math.Max(1, (n + rows - 1) / rows); }
             foreach (var i in _items)
             {
                 var c = i.Cell;
                 if (c == null || !i.Visible) continue;
                 var s = Pref(c);
-                if (Vertical) { c.SetBounds(0, p, c is Strip ? Math.Max(s.Width, Width) : s.Width, s.Height); p += s.Height; }
+                if (Wrap) { c.SetBounds(k % cols * cell.Width, k / cols * cell.Height, cell.Width, cell.Height); k++; }
+                else if (Vertical) { c.SetBounds(0, p, c is Strip ? Math.Max(s.Width, Width) : s.Width, s.Height); p += s.Height; }
                 else { c.SetBounds(p, 0, s.Width, c is Strip ? Math.Max(s.Height, Height) : s.Height); p += s.Width; }
             }
             var m = GetPreferredSize(Size.Empty);

@@ -101,10 +101,10 @@ namespace DevComponents.DotNetBar
             if (v is ToolStripMenuItem) ((ToolStripMenuItem)v).Checked = _checked;
             if (v is ToolStripButton) ((ToolStripButton)v).Checked = _checked;
             if (_bold) v.Font = new Font(v.Font, FontStyle.Bold);
-            if (!InMenu && Parent == null && (_imagePosition == eImagePosition.Top || Image != null && Image.Height > 20))
+            if (!InMenu)
             {
                 v.TextImageRelation = _imagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
-                v.ImageScaling = ToolStripItemImageScaling.None;
+                v.ImageScaling = _imagePosition == eImagePosition.Top ? ToolStripItemImageScaling.None : ToolStripItemImageScaling.SizeToFit;
             }
             v.Invalidate();
         }
@@ -397,6 +397,12 @@ namespace DevComponents.DotNetBar
 
     public class GalleryContainer : ItemContainer
     {
+        internal override Control GetCell()
+        {
+            var box = (ItemBox)base.GetCell();
+            box.Wrap = true;
+            return box;
+        }
     }
 
     public class ColorPreviewEventArgs : EventArgs

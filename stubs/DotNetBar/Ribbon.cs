@@ -105,21 +105,46 @@ namespace DevComponents.DotNetBar
         }
     }
 
+    // Lays its RibbonBars side by side; arrows at the edges scroll them when they do not fit.
     public class RibbonPanel : Panel
     {
-        public RibbonPanel() { DoubleBuffered = true; }
+        private readonly Button _left, _right;
+        private int _offset;
+
+        public RibbonPanel()
+        {
+            DoubleBuffered = true;
+            _left = Arrow("<", -1);
+            _right = Arrow(">", 1);
+        }
+
+        private Button Arrow(string text, int dir)
+        {
+            var b = new Button { Text = text, FlatStyle = FlatStyle.Flat, Visible = false, TabStop = false };
+            b.Click += (s, e) => { _offset += dir * 300; PerformLayout(); };
+            Controls.Add(b);
+            return b;
+        }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
+            if (_right == null) return;
             var bars = Controls.OfType<RibbonBar>().Where(b => b.Visible)
                 .OrderBy(b => b.Dock == DockStyle.Left ? -Controls.GetChildIndex(b) : b.Left).ToList();
-            int x = 2;
+            int total = bars.Sum(b => b.PreferredWidth + 2) + 2, over = Math.Max(0, total - Width + 36);
+            _offset = total > Width ? Math.Max(0, Math.Min(_offset, over)) : 0;
+            int x = (total > Width ? 18 : 2) - _offset;
             foreach (var b in bars)
             {
                 int w = b.PreferredWidth;
                 b.SetBounds(x, 2, w, Math.Max(0, Height - 4));
                 x += w + 2;
             }
+            _left.SetBounds(0, 2, 16, Math.Max(0, Height - 4));
+            _right.SetBounds(Width - 16, 2, 16, Math.Max(0, Height - 4));
+            _left.Visible = _right.Visible = total > Width;
+            _left.BringToFront();
+            _right.BringToFront();
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -149,8 +174,19 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            _body.SetBounds(2, 1, Math.Max(0, Width - 6), Math.Max(0, Height - TitleHeight - 2));
+            PlaceBody();
             if (Width != PreferredWidth) Parent?.PerformLayout();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            PlaceBody();
+        }
+
+        private void PlaceBody()
+        {
+            _body.SetBounds(2, 1, Math.Max(0, Width - 6), Math.Max(0, Height - TitleHeight - 2));
         }
 
         private int TitleHeight { get { return Font.Height + 4; } }
