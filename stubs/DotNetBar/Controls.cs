@@ -117,6 +117,7 @@ namespace DevComponents.DotNetBar.Controls
 
     public class Line : Control
     {
+        public Line() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public bool VerticalLine { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)

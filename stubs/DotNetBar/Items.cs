@@ -347,7 +347,7 @@ namespace DevComponents.DotNetBar
 
     public class SliderItem : HostItem
     {
-        private readonly Panel _panel = new Panel { Size = new Size(160, 28) };
+        private readonly Panel _panel = new Panel { Size = new Size(160, 28), BackColor = Color.Transparent };
         private readonly Label _label = new Label { Dock = DockStyle.Left, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
         private readonly TrackBar _bar = new TrackBar { Dock = DockStyle.Fill, TickStyle = TickStyle.None, AutoSize = false };
 

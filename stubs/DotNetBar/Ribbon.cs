@@ -142,7 +142,8 @@ namespace DevComponents.DotNetBar
             }
             _left.SetBounds(0, 2, 16, Math.Max(0, Height - 4));
             _right.SetBounds(Width - 16, 2, 16, Math.Max(0, Height - 4));
-            _left.Visible = _right.Visible = total > Width;
+            _left.Visible = total > Width && _offset > 0;
+            _right.Visible = total > Width && _offset < over;
             _left.BringToFront();
             _right.BringToFront();
         }
