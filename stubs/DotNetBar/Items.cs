@@ -12,9 +12,6 @@ namespace DevComponents.DotNetBar
         private string _mark;
         private eImagePosition _imagePosition;
 
-        public ButtonItem() { }
-        public ButtonItem(string name, string text) { Name = name; Text = text; }
-
         public event EventHandler ExpandChange;
         public bool AutoExpandOnClick { get; set; }
         public eButtonStyle ButtonStyle { get; set; }
@@ -236,10 +233,8 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class ControlContainerItem : HostItem
+    public class ControlContainerItem : BaseItem
     {
-        public Control Control { get; set; }
-        internal override Control HostedControl { get { return Control ?? new Panel(); } }
     }
 
     public class CheckBoxItem : HostItem
@@ -249,18 +244,12 @@ namespace DevComponents.DotNetBar
 
         public CheckBoxItem()
         {
-            _box.CheckedChanged += (s, e) =>
-            {
-                CheckedChanged?.Invoke(this, EventArgs.Empty);
-                if (!_mirroring && Command != null) Command.Execute(this);
-            };
+            _box.CheckedChanged += (s, e) => { if (!_mirroring && Command != null) Command.Execute(this); };
             _box.Click += (s, e) => RaiseClick();
         }
 
-        public event EventHandler CheckedChanged;
         public bool Checked { get { return _box.Checked; } set { _box.Checked = value; } }
         public override string Text { get { return _box.Text; } set { _box.Text = value; Sync(); } }
-        public eCheckBoxStyle CheckBoxStyle { get; set; }
         internal override Control HostedControl { get { return _box; } }
 
         internal override void MirrorChecked(bool value)
@@ -289,16 +278,12 @@ namespace DevComponents.DotNetBar
         public int SelectedIndex { get { return ComboBoxEx.SelectedIndex; } set { ComboBoxEx.SelectedIndex = value; } }
         public string DisplayMember { get { return ComboBoxEx.DisplayMember; } set { ComboBoxEx.DisplayMember = value; } }
         public override string Text { get { return ComboBoxEx.Text; } set { ComboBoxEx.Text = value; } }
-        public eDotNetBarStyle Style { get; set; }
         internal override Control HostedControl { get { return ComboBoxEx; } }
     }
 
     public class SwitchButtonItem : BaseItem
     {
         private bool _value;
-        public event EventHandler ValueChanged;
-        public string OnText { get; set; } = "开";
-        public string OffText { get; set; } = "关";
         public int SwitchWidth { get; set; } = 28;
         public int ButtonWidth { get; set; } = 62;
         public int ButtonHeight { get; set; } = 20;
@@ -306,7 +291,7 @@ namespace DevComponents.DotNetBar
         public bool Value
         {
             get { return _value; }
-            set { if (_value == value) return; _value = value; Sync(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+            set { _value = value; Sync(); }
         }
 
         internal override void MirrorChecked(bool value) { _value = value; Sync(); }
@@ -340,7 +325,7 @@ namespace DevComponents.DotNetBar
                 g.FillRectangle(Brushes.White, knob);
                 g.DrawRectangle(Pens.DimGray, knob);
                 var label = new Rectangle(s._value ? r.Left : knob.Right, r.Top, r.Width - s.SwitchWidth, r.Height);
-                TextRenderer.DrawText(g, s._value ? s.OnText : s.OffText, Font, label, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                TextRenderer.DrawText(g, s._value ? "开" : "关", Font, label, Color.Black, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             }
         }
     }
@@ -362,7 +347,6 @@ namespace DevComponents.DotNetBar
         public int Value { get { return _bar.Value; } set { _bar.Value = Math.Max(_bar.Minimum, Math.Min(_bar.Maximum, value)); } }
         public int Minimum { get { return _bar.Minimum; } set { _bar.Minimum = value; } }
         public int Maximum { get { return _bar.Maximum; } set { _bar.Maximum = value; } }
-        public int Width { get { return _panel.Width; } set { _panel.Width = value; Sync(); } }
         public override string Text { get { return _label.Text; } set { _label.Text = value; } }
         internal override Control HostedControl { get { return _panel; } }
     }
@@ -436,12 +420,11 @@ namespace DevComponents.DotNetBar
         public SuperTabControl BackstageTab { get; set; }
         public bool BackstageTabEnabled { get; set; } = true;
 
-        internal override ToolStripItem CreateView()
+        internal override void UpdateView(ToolStripItem v)
         {
-            var v = base.CreateView();
+            base.UpdateView(v);
             v.BackColor = StyleManager.Accent;
             v.ForeColor = Color.White;
-            return v;
         }
 
         internal override void OnClick()
@@ -471,7 +454,6 @@ namespace DevComponents.DotNetBar
         private RibbonPanel _panel;
         public RibbonPanel Panel { get { return _panel; } set { _panel = value; OnCheckedChanged(); } }
         internal override void OnCheckedChanged() { (Owning?.Host as RibbonControl)?.TabChecked(this); }
-        public RibbonTabItemGroup Group { get; set; }
 
         internal override ToolStripItem CreateView()
         {

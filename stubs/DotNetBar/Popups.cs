@@ -163,10 +163,5 @@ namespace DevComponents.DotNetBar
             toast.Click += (o, e) => { timer.Dispose(); toast.Dispose(); };
             timer.Start();
         }
-
-        public static void Show(Control parent, string message, int timeoutInterval, eToastPosition toastPosition)
-        {
-            Show(parent, message, null, timeoutInterval, eToastGlowColor.None, toastPosition);
-        }
     }
 }

@@ -32,7 +32,14 @@ namespace DevComponents.DotNetBar
 
         public SubItemsCollection Items { get; private set; }
         internal int HeaderHeight { get { return _head.Height; } }
-        internal Color HeadFore { set { _head.ForeColor = value; } }
+        internal Color HeadFore
+        {
+            set
+            {
+                _head.ForeColor = value;
+                foreach (var b in Items.OfType<Office2007StartButton>()) b.Sync();
+            }
+        }
 
         public Font RibbonStripFont
         {
@@ -250,10 +257,9 @@ namespace DevComponents.DotNetBar
 
         public SubItemsCollection Tabs { get; private set; }
 
-        public SuperTabItem SelectedTab
+        private SuperTabItem SelectedTab
         {
             get { return Tabs.OfType<SuperTabItem>().FirstOrDefault(t => t.Selected); }
-            set { Select(value); }
         }
 
         private void Rebuild()
@@ -311,7 +317,7 @@ namespace DevComponents.DotNetBar
             Height = 26;
         }
 
-        public SubItemsCollection Tabs { get; private set; }
+        internal SubItemsCollection Tabs { get; private set; }
         public eTabStripStyle Style { get; set; }
 
         public Form MdiForm
@@ -325,16 +331,24 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        private void Closed(object sender, EventArgs e)
+        {
+            if (IsHandleCreated) BeginInvoke((EventHandler)Refill, sender, e);
+        }
+
         private void Refill(object sender, EventArgs e)
         {
             Tabs.Clear();
             foreach (var f in _mdiForm.MdiChildren)
             {
+                if (f.IsDisposed || f.Disposing) continue;
                 var child = f;
                 var t = new TabItem { Text = f.Text, AttachedControl = f };
                 t.Click += (s, a) => child.Activate();
                 f.TextChanged -= Refill;
                 f.TextChanged += Refill;
+                f.FormClosed -= Closed;
+                f.FormClosed += Closed;
                 Tabs.Add(t);
                 t.Selected = f == _mdiForm.ActiveMdiChild;
             }

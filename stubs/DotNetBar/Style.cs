@@ -13,18 +13,18 @@ namespace DevComponents.DotNetBar
         Office2010Black, Windows7Blue, VisualStudio2010Blue, VisualStudio2012Light, Office2016, Metro
     }
 
-    public enum eDotNetBarStyle { Office2000, OfficeXP, Office2003, VS2005, Office2007, Office2010, Windows7, StyleManagerControlled, Metro }
+    public enum eDotNetBarStyle { Office2007, Office2010, StyleManagerControlled }
     public enum eTabStripStyle { Office2007Document, Metro }
-    public enum eImagePosition { Left, Right, Top, Bottom }
-    public enum eButtonStyle { Default, TextOnlyAlways, ImageAndText }
+    public enum eImagePosition { Left, Top }
+    public enum eButtonStyle { Default, ImageAndText }
     public enum eButtonColor { Orange, OrangeWithBackground, BlueWithBackground }
-    public enum eCornerType { Inherit, Square, Rounded, Diagonal, Rectangular }
-    public enum eBorderSide { None, Left, Right, Top, Bottom }
+    public enum eCornerType { Square, Rectangular }
+    public enum eBorderSide { None, Top }
     public enum eBorderType { None, SingleLine }
     public enum eCheckBoxStyle { CheckBox, RadioButton }
     public enum eOrientation { Horizontal, Vertical }
-    public enum eToastPosition { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum eToastGlowColor { None, Red, Blue, Green, Orange }
+    public enum eToastPosition { TopCenter = 1, MiddleCenter = 4 }
+    public enum eToastGlowColor { Red, Blue, Orange }
 
     public class StyleManager : Component
     {
@@ -53,9 +53,6 @@ namespace DevComponents.DotNetBar
             Compute();
             Renderer = new ToolStripProfessionalRenderer(new Table()) { RoundedEdges = false };
         }
-
-        public StyleManager() { }
-        public StyleManager(IContainer container) { if (container != null) container.Add(this); }
 
         public static eStyle Style { get { return _style; } set { _style = value; Apply(); } }
         public static Color ColorTint { get { return _tint; } set { _tint = value; Apply(); } }
@@ -155,8 +152,6 @@ namespace DevComponents.DotNetBar
 
     public class SuperTooltip : Component
     {
-        public SuperTooltip() { }
-        public SuperTooltip(IContainer container) { if (container != null) container.Add(this); }
     }
 }
 
