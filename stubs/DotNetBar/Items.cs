@@ -435,10 +435,11 @@ namespace DevComponents.DotNetBar
 
         internal override void DoExpand(bool open)
         {
+            if (!open && BackstageTab != null) BackstageTab.Visible = false;
             if (BackstageTab == null || !BackstageTabEnabled) { base.DoExpand(open); return; }
             var ribbon = View?.Owner?.Parent as RibbonControl;
             var form = ribbon?.FindForm();
-            if (!open || form == null) { BackstageTab.Visible = false; return; }
+            if (!open || form == null) return;
             if (BackstageTab.Parent != form) form.Controls.Add(BackstageTab);
             var top = form.PointToClient(ribbon.PointToScreen(new Point(0, ribbon.HeaderHeight))).Y;
             BackstageTab.Dock = DockStyle.None;
