@@ -32,7 +32,14 @@ namespace DevComponents.DotNetBar
 
         public SubItemsCollection Items { get; private set; }
         internal int HeaderHeight { get { return _head.Height; } }
-        internal Color HeadFore { set { _head.ForeColor = value; } }
+        internal Color HeadFore
+        {
+            set
+            {
+                _head.ForeColor = value;
+                foreach (var b in Items.OfType<Office2007StartButton>()) b.Sync();
+            }
+        }
 
         public Font RibbonStripFont
         {
@@ -105,21 +112,47 @@ namespace DevComponents.DotNetBar
         }
     }
 
+    // Lays its RibbonBars side by side; arrows at the edges scroll them when they do not fit.
     public class RibbonPanel : Panel
     {
-        public RibbonPanel() { DoubleBuffered = true; }
+        private readonly Button _left, _right;
+        private int _offset;
+
+        public RibbonPanel()
+        {
+            DoubleBuffered = true;
+            _left = Arrow("<", -1);
+            _right = Arrow(">", 1);
+        }
+
+        private Button Arrow(string text, int dir)
+        {
+            var b = new Button { Text = text, FlatStyle = FlatStyle.Flat, Visible = false, TabStop = false };
+            b.Click += (s, e) => { _offset += dir * 300; PerformLayout(); };
+            Controls.Add(b);
+            return b;
+        }
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
+            if (_right == null) return;
             var bars = Controls.OfType<RibbonBar>().Where(b => b.Visible)
                 .OrderBy(b => b.Dock == DockStyle.Left ? -Controls.GetChildIndex(b) : b.Left).ToList();
-            int x = 2;
+            int total = bars.Sum(b => b.PreferredWidth + 2) + 2, over = Math.Max(0, total - Width + 36);
+            _offset = total > Width ? Math.Max(0, Math.Min(_offset, over)) : 0;
+            int x = (total > Width ? 18 : 2) - _offset;
             foreach (var b in bars)
             {
                 int w = b.PreferredWidth;
                 b.SetBounds(x, 2, w, Math.Max(0, Height - 4));
                 x += w + 2;
             }
+            _left.SetBounds(0, 2, 16, Math.Max(0, Height - 4));
+            _right.SetBounds(Width - 16, 2, 16, Math.Max(0, Height - 4));
+            _left.Visible = total > Width && _offset > 0;
+            _right.Visible = total > Width && _offset < over;
+            _left.BringToFront();
+            _right.BringToFront();
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
@@ -149,8 +182,19 @@ namespace DevComponents.DotNetBar
 
         protected override void OnLayout(LayoutEventArgs levent)
         {
-            _body.SetBounds(2, 1, Math.Max(0, Width - 6), Math.Max(0, Height - TitleHeight - 2));
+            PlaceBody();
             if (Width != PreferredWidth) Parent?.PerformLayout();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            PlaceBody();
+        }
+
+        private void PlaceBody()
+        {
+            _body.SetBounds(2, 1, Math.Max(0, Width - 6), Math.Max(0, Height - TitleHeight - 2));
         }
 
         private int TitleHeight { get { return Font.Height + 4; } }
@@ -213,10 +257,9 @@ namespace DevComponents.DotNetBar
 
         public SubItemsCollection Tabs { get; private set; }
 
-        public SuperTabItem SelectedTab
+        private SuperTabItem SelectedTab
         {
             get { return Tabs.OfType<SuperTabItem>().FirstOrDefault(t => t.Selected); }
-            set { Select(value); }
         }
 
         private void Rebuild()
@@ -274,7 +317,7 @@ namespace DevComponents.DotNetBar
             Height = 26;
         }
 
-        public SubItemsCollection Tabs { get; private set; }
+        internal SubItemsCollection Tabs { get; private set; }
         public eTabStripStyle Style { get; set; }
 
         public Form MdiForm
@@ -288,16 +331,24 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        private void Closed(object sender, EventArgs e)
+        {
+            if (IsHandleCreated) BeginInvoke((EventHandler)Refill, sender, e);
+        }
+
         private void Refill(object sender, EventArgs e)
         {
             Tabs.Clear();
             foreach (var f in _mdiForm.MdiChildren)
             {
+                if (f.IsDisposed || f.Disposing) continue;
                 var child = f;
                 var t = new TabItem { Text = f.Text, AttachedControl = f };
                 t.Click += (s, a) => child.Activate();
                 f.TextChanged -= Refill;
                 f.TextChanged += Refill;
+                f.FormClosed -= Closed;
+                f.FormClosed += Closed;
                 Tabs.Add(t);
                 t.Selected = f == _mdiForm.ActiveMdiChild;
             }
