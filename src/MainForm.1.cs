@@ -12,6 +12,11 @@ namespace SellaTia.MapControl.Demo.Forms
         private DevComponents.DotNetBar.RibbonBar _markerRibbonBar;
         private DevComponents.DotNetBar.ItemContainer _pcztCheckItemContainer;
         private DevComponents.DotNetBar.ItemContainer _mapOperationSwitchItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _measureItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _markerItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _otherItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _locationItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _mapOpenItemContainer;
 
         #region Windows 窗体设计器生成的代码
 
@@ -46,6 +51,7 @@ namespace SellaTia.MapControl.Demo.Forms
             this._toolRibbonPanel = new RibbonPanel();
             this._buttonStyleVS2012 = new ButtonItem();
             this.buttonItem19 = new ButtonItem();
+            this.buttonItem179 = new ButtonItem();
             this._buttonStyleVistaGlass = new ButtonItem();
             this._buttonStyleWin7 = new ButtonItem();
             this.buttonItem7 = new ButtonItem();
@@ -114,7 +120,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._mapOpenWMTSButton = new ButtonItem();
             this._statusBar = new Bar();
             this.ribbonBar1 = new RibbonBar();
-            this.galleryContainer1 = new GalleryContainer();
             this.buttonItem247 = new ButtonItem();
             this.buttonItem248 = new ButtonItem();
             this.buttonItem250 = new ButtonItem();
@@ -424,6 +429,11 @@ namespace SellaTia.MapControl.Demo.Forms
             this._markerRibbonBar = new RibbonBar();
             this._pcztCheckItemContainer = new ItemContainer();
             this._mapOperationSwitchItemContainer = new ItemContainer();
+            this._measureItemContainer = new ItemContainer();
+            this._markerItemContainer = new ItemContainer();
+            this._otherItemContainer = new ItemContainer();
+            this._locationItemContainer = new ItemContainer();
+            this._mapOpenItemContainer = new ItemContainer();
             this.SuspendLayout();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
@@ -677,11 +687,15 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             this._mapOpenRibbonBar.Dock = DockStyle.Left;
             this._mapOpenRibbonBar.Items.AddRange(new BaseItem[] {
+            this._mapOpenItemContainer});
+            this._mapOpenRibbonBar.Name = "_mapOpenRibbonBar";
+            this._mapOpenRibbonBar.Text = "打开";
+            this._mapOpenItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._mapOpenItemContainer.Name = "_mapOpenItemContainer";
+            this._mapOpenItemContainer.SubItems.AddRange(new BaseItem[] {
             this._mapOpenAZDBButton,
             this._mapOpenWMTSButton,
             this.buttonItem19});
-            this._mapOpenRibbonBar.Name = "_mapOpenRibbonBar";
-            this._mapOpenRibbonBar.Text = "打开";
             // 
             // _mapOpenAZDBButton
             // 
@@ -781,19 +795,21 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             this.ribbonBar1.Dock = DockStyle.Left;
             this.ribbonBar1.Items.AddRange(new BaseItem[] {
-            this.galleryContainer1});
+            this.buttonItem179});
             this.ribbonBar1.Name = "ribbonBar1";
             this.ribbonBar1.Text = "地图颜色";
             // 
-            // galleryContainer1
+            // buttonItem179
             // 
-            this.galleryContainer1.Name = "galleryContainer1";
-            this.galleryContainer1.SubItems.AddRange(new BaseItem[] {
+            this.buttonItem179.AutoExpandOnClick = true;
+            this.buttonItem179.Name = "buttonItem179";
+            this.buttonItem179.SubItems.AddRange(new BaseItem[] {
             this.buttonItem247,
             this.buttonItem248,
             this.buttonItem250,
             this.buttonItem251,
             this.buttonItem252});
+            this.buttonItem179.Text = "颜色";
             this.buttonItem247.Checked = true;
             this.buttonItem247.Name = "buttonItem247";
             this.buttonItem247.OptionGroup = "mapcolor";
@@ -820,11 +836,15 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             this._locationRibbonBar.Dock = DockStyle.Left;
             this._locationRibbonBar.Items.AddRange(new BaseItem[] {
+            this._locationItemContainer});
+            this._locationRibbonBar.Name = "_locationRibbonBar";
+            this._locationRibbonBar.Text = "定位";
+            this._locationItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._locationItemContainer.Name = "_locationItemContainer";
+            this._locationItemContainer.SubItems.AddRange(new BaseItem[] {
             this._locationByAddressButton,
             this._locationByLatlngButton,
             this._locationByIpButtonClick});
-            this._locationRibbonBar.Name = "_locationRibbonBar";
-            this._locationRibbonBar.Text = "定位";
             this._locationByAddressButton.Name = "_locationByAddressButton";
             this._locationByAddressButton.Text = "地址";
             this._locationByAddressButton.Click += new System.EventHandler(this.LocationAddressButton_Click);
@@ -850,11 +870,15 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             this._otherRibbonBar.Dock = DockStyle.Left;
             this._otherRibbonBar.Items.AddRange(new BaseItem[] {
+            this._otherItemContainer});
+            this._otherRibbonBar.Name = "_otherRibbonBar";
+            this._otherRibbonBar.Text = "其他";
+            this._otherItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._otherItemContainer.Name = "_otherItemContainer";
+            this._otherItemContainer.SubItems.AddRange(new BaseItem[] {
             this._qqButton,
             this._openSiteButton,
             this._gifButton});
-            this._otherRibbonBar.Name = "_otherRibbonBar";
-            this._otherRibbonBar.Text = "其他";
             this._qqButton.Name = "_qqButton";
             this._qqButton.Text = "QQ";
             this._qqButton.Click += new System.EventHandler(this.qqButton_Click);
@@ -984,11 +1008,15 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             this._markerRibbonBar.Dock = DockStyle.Left;
             this._markerRibbonBar.Items.AddRange(new BaseItem[] {
+            this._markerItemContainer});
+            this._markerRibbonBar.Name = "_markerRibbonBar";
+            this._markerRibbonBar.Text = "标注";
+            this._markerItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._markerItemContainer.Name = "_markerItemContainer";
+            this._markerItemContainer.SubItems.AddRange(new BaseItem[] {
             this._markerReadGpxButton,
             this._markerReadFileButton,
             this._markerLayerManageButton});
-            this._markerRibbonBar.Name = "_markerRibbonBar";
-            this._markerRibbonBar.Text = "标注";
             this._markerReadGpxButton.Name = "_markerReadGpxButton";
             this._markerReadGpxButton.Text = "GPX";
             this._markerReadFileButton.Name = "_markerReadFileButton";
@@ -1000,10 +1028,14 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             this._measureRibbonBar.Dock = DockStyle.Left;
             this._measureRibbonBar.Items.AddRange(new BaseItem[] {
-            this._measureDrawLineButton,
-            this._measureDrawPolygonButton});
+            this._measureItemContainer});
             this._measureRibbonBar.Name = "_measureRibbonBar";
             this._measureRibbonBar.Text = "测量";
+            this._measureItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._measureItemContainer.Name = "_measureItemContainer";
+            this._measureItemContainer.SubItems.AddRange(new BaseItem[] {
+            this._measureDrawLineButton,
+            this._measureDrawPolygonButton});
             this._measureDrawLineButton.Name = "_measureDrawLineButton";
             this._measureDrawLineButton.Text = "长度";
             this._measureDrawPolygonButton.Name = "_measureDrawPolygonButton";
