@@ -305,7 +305,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 {
                     var polygon = BuildPolygon(Color.FromArgb(180, r, g, b), muni.Boundaries.Points, muni.Name);
                     _mapForm.GraphicLayer.Polygons.Add(polygon);
-                    beijinCenter = new PointLatLng(polygon.Center.Lng, polygon.Center.Lat);
+                    beijinCenter = new PointLatLng(polygon.Center.Lat, polygon.Center.Lng);
                     break;
                 }
 
@@ -322,7 +322,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 b = b + 20;
                 var polygon = BuildPolygon(Color.FromArgb(180, r, g, b), muni.Boundaries.Points, muni.Name);
                 _mapForm.GraphicLayer.Polygons.Add(polygon);
-                destinationPoints.Add(new PointLatLng(polygon.Center.Lng, polygon.Center.Lat));
+                destinationPoints.Add(new PointLatLng(polygon.Center.Lat, polygon.Center.Lng));
             }
             // Lines are built only after all centres are collected, so each one runs from a city
             // centre to the centre found above.
