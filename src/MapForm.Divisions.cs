@@ -26,7 +26,7 @@ namespace SellaTia.MapControl.Demo.Forms
 
         partial void InitDivisions()
         {
-            this.SelectPczCmd.Executed += SelectPczCmd_Executed;
+            this.SelectPczCmd.Executed += this.SelectPczCmd_Executed;
             this.GraphicClipCmd.Executed += (s, e) =>
             {
                 this.GraphicClipCmd.Checked = !this.GraphicClipCmd.Checked;
