@@ -78,8 +78,11 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Run(f =>
             {
-                Choose(Combo(f, "_graphicSelectProvinceCombo"), "河北省");
                 var map = Map(f);
+                // other tests may leave a provider of a narrow zoom range or a turned map
+                map.ChangeMapProvider(AZMap.MapProviders.AZMapProviders.GetMapProviderByName("GoogleChinaMap"));
+                map.MapControl.Bearing = 0;
+                Choose(Combo(f, "_graphicSelectProvinceCombo"), "河北省");
                 var hebei = BaiduDBHelper.GetProvinces().Single(p => p.Name == "河北省").Boundaries.Points;
                 Assert.Contains(map.GraphicLayer.Polygons, p => p.Points.SequenceEqual(hebei));
                 Near(Middle(hebei), map.MapControl.Position);
