@@ -42,6 +42,13 @@ namespace SellaTia.MapControl.Demo.Tests
                             timer.Start();
                             Application.Run(_form);
                         });
+                        // Controls left to the finalizers at the domain's unload crash Mono's X11 driver: dispose them first.
+                        AppDomain.CurrentDomain.DomainUnload += (s, e) => _form.Invoke((MethodInvoker)(() =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                                f.Dispose();
+                            Application.ExitThread();
+                        }));
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.IsBackground = true;
                         thread.Start();
