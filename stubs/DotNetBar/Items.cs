@@ -22,7 +22,8 @@ namespace DevComponents.DotNetBar
         public int ImagePaddingVertical { get; set; }
         public Point NotificationMarkOffset { get; set; }
         public int NotificationMarkSize { get; set; }
-        public bool Checked { get { return _checked; } set { _checked = value; Sync(); } }
+        public bool Checked { get { return _checked; } set { _checked = value; Sync(); OnCheckedChanged(); } }
+        internal virtual void OnCheckedChanged() { }
         public bool FontBold { get { return _bold; } set { _bold = value; Sync(); } }
         public eImagePosition ImagePosition { get { return _imagePosition; } set { _imagePosition = value; Sync(); } }
         public string NotificationMarkText { get { return _mark; } set { _mark = value; Sync(); View?.Invalidate(); } }
@@ -99,7 +100,7 @@ namespace DevComponents.DotNetBar
             base.UpdateView(v);
             if (v is ToolStripMenuItem) ((ToolStripMenuItem)v).Checked = _checked;
             if (v is ToolStripButton) ((ToolStripButton)v).Checked = _checked;
-            v.Font = new Font(v.Font, _bold ? FontStyle.Bold : FontStyle.Regular);
+            if (_bold) v.Font = new Font(v.Font, FontStyle.Bold);
             if (!InMenu && Parent == null && (_imagePosition == eImagePosition.Top || Image != null && Image.Height > 20))
             {
                 v.TextImageRelation = _imagePosition == eImagePosition.Top ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
@@ -198,7 +199,7 @@ namespace DevComponents.DotNetBar
             base.UpdateView(v);
             if (!_back.IsEmpty) v.BackColor = _back;
             if (!_fore.IsEmpty) v.ForeColor = _fore;
-            v.Font = new Font(v.Font, _bold ? FontStyle.Bold : FontStyle.Regular);
+            if (_bold) v.Font = new Font(v.Font, FontStyle.Bold);
             v.Padding = new Padding(PaddingLeft, PaddingTop, 0, PaddingBottom);
             v.TextAlign = ContentAlignment.MiddleLeft;
         }
@@ -220,6 +221,7 @@ namespace DevComponents.DotNetBar
     public abstract class HostItem : BaseItem
     {
         internal abstract Control HostedControl { get; }
+        internal override Control GetCell() { return Cell ?? (Cell = HostedControl); }
 
         internal override ToolStripItem CreateView()
         {
@@ -373,35 +375,24 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class ItemContainer : HostItem
+    public class ItemContainer : BaseItem
     {
-        private Strip _strip;
+        private ItemBox _box;
         private eOrientation _orientation;
 
         public eOrientation LayoutOrientation
         {
             get { return _orientation; }
-            set { _orientation = value; if (_strip != null) _strip.LayoutStyle = value == eOrientation.Vertical ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow; }
+            set { _orientation = value; if (_box != null) { _box.Vertical = value == eOrientation.Vertical; _box.PerformLayout(); } }
         }
 
-        internal override Control HostedControl
+        internal override Control GetCell()
         {
-            get
-            {
-                if (_strip == null)
-                {
-                    _strip = new Strip(_orientation == eOrientation.Vertical) { Padding = new Padding(0) };
-                    _strip.SizeChanged += (s, e) => Sync();
-                    SubItems.FillInto(_strip.Items);
-                }
-                return _strip;
-            }
+            return Cell ?? (Cell = _box = new ItemBox(SubItems, _orientation == eOrientation.Vertical, false));
         }
 
-        internal override void SubItemsChanged()
-        {
-            if (_strip != null) SubItems.FillInto(_strip.Items);
-        }
+        internal override ToolStripItem CreateView() { return new ToolStripControlHost(GetCell()); }
+        internal override void SubItemsChanged() { _box?.Rebuild(); }
     }
 
     public class GalleryContainer : ItemContainer
@@ -430,10 +421,7 @@ namespace DevComponents.DotNetBar
 
         internal override void FillDropDown(ToolStripDropDownItem dd)
         {
-            var grid = new ColorGrid();
-            grid.Preview += c => ColorPreview?.Invoke(this, new ColorPreviewEventArgs(c));
-            grid.Picked += c => { SelectedColor = c; OnClick(); dd.HideDropDown(); };
-            dd.DropDown = ColorGrid.DropDownFor(grid);
+            dd.DropDown = ColorMenu.Create(c => ColorPreview?.Invoke(this, new ColorPreviewEventArgs(c)), c => { SelectedColor = c; OnClick(); });
         }
     }
 
@@ -474,7 +462,9 @@ namespace DevComponents.DotNetBar
 
     public class RibbonTabItem : ButtonItem
     {
-        public RibbonPanel Panel { get; set; }
+        private RibbonPanel _panel;
+        public RibbonPanel Panel { get { return _panel; } set { _panel = value; OnCheckedChanged(); } }
+        internal override void OnCheckedChanged() { (Owning?.Host as RibbonControl)?.TabChecked(this); }
         public RibbonTabItemGroup Group { get; set; }
 
         internal override ToolStripItem CreateView()
@@ -498,7 +488,8 @@ namespace DevComponents.DotNetBar
     public class SuperTabItem : BaseItem
     {
         private bool _selected;
-        public Control AttachedControl { get; set; }
+        private Control _attached;
+        public Control AttachedControl { get { return _attached; } set { _attached = value; (Owning?.Host as SuperTabControl)?.Reshow(); } }
         internal bool Selected { get { return _selected; } set { _selected = value; Sync(); } }
 
         internal override ToolStripItem CreateView()
