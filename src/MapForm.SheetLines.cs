@@ -16,6 +16,7 @@ namespace SellaTia.MapControl.Demo.Forms
         private readonly GraphicLayer _sheetLinesLayer = new GraphicLayer("分幅");
         private readonly Pen _sheetLinesPen = new Pen(Color.FromArgb(200, Color.Red), 1);
         private int _sheetLinesScale = -1;
+        private ComboBoxItem _sheetLinesCombo;
 
         partial void InitSheetLines()
         {
@@ -27,11 +28,23 @@ namespace SellaTia.MapControl.Demo.Forms
                 else
                     this.DrawSheetLines(-1);
             };
-            this.SheetlinesDrawCmd.Executed += (s, e) => this.DrawSheetLines(Array.IndexOf(SheetLines.ScaleNames, ((ComboBoxItem)s).SelectedItem));
+            this.SheetlinesDrawCmd.Executed += (s, e) =>
+            {
+                this._sheetLinesCombo = (ComboBoxItem)s;
+                int scale = Array.IndexOf(SheetLines.ScaleNames, this._sheetLinesCombo.SelectedItem);
+                if (scale >= 0)
+                    this.DrawSheetLines(scale);
+            };
             this.SheetlinesShowNameCmd.Executed += (s, e) => this.DrawSheetLines(this._sheetLinesScale);
-            // 平移后重绘视图内的图幅；缩放后比例尺下拉框重新填充，须重新选择
             this.MapControl.OnPositionChanged += p => this.DrawSheetLines(this._sheetLinesScale);
-            this.MapControl.OnMapZoomChanged += () => this.DrawSheetLines(-1);
+            // 缩放后比例尺下拉框已按级别重新填充：仍有所选比例尺时重新选中它（重绘），否则移除图幅线
+            this.MapControl.OnMapZoomChanged += () =>
+            {
+                if (this._sheetLinesScale >= 0 && this._sheetLinesCombo.Items.Contains(SheetLines.ScaleNames[this._sheetLinesScale]))
+                    this._sheetLinesCombo.SelectedItem = SheetLines.ScaleNames[this._sheetLinesScale];
+                else
+                    this.DrawSheetLines(-1);
+            };
         }
 
         /// <summary>
@@ -65,16 +78,19 @@ namespace SellaTia.MapControl.Demo.Forms
                 this._sheetLinesLayer.Routes.Add(new AZMapRoute(new List<PointLatLng> { new PointLatLng(south, west + j * dLng), new PointLatLng(north, west + j * dLng) }, null) { Stroke = this._sheetLinesPen });
             if (!this.SheetLinesShowNameChecked())
                 return;
-            // 图号只标在放得下它的图幅里
+            // 图号居中标在图幅里，放不下时不标
             Point a = this.MapControl.FromLatLngToLocal(new PointLatLng(south, west)), b = this.MapControl.FromLatLngToLocal(new PointLatLng(south, west + dLng));
-            if (TextRenderer.MeasureText(SheetLines.GetNumber(scale, south + dLat / 2, west + dLng / 2), this.MapControl.Font).Width + 6 > Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y)))
+            double width = Math.Sqrt((b.X - a.X) * (b.X - a.X) + (b.Y - a.Y) * (b.Y - a.Y));
+            int labelWidth = TextRenderer.MeasureText(SheetLines.GetNumber(scale, south + dLat / 2, west + dLng / 2), this.MapControl.Font).Width;
+            if (labelWidth + 6 > width)
                 return;
+            double shift = (labelWidth / 2.0 + 3) * dLng / width;
             for (int i = 0; i < rows; i++)
             {
                 for (int j = 0; j < columns; j++)
                 {
-                    double lat = south + (i + 0.5) * dLat;
-                    this._sheetLinesLayer.Markers.Add(new AZMapMarkerPoint(new PointLatLng(lat, west + j * dLng)) { Size = 0, Title = SheetLines.GetNumber(scale, lat, west + (j + 0.5) * dLng) });
+                    double lat = south + (i + 0.5) * dLat, lng = west + (j + 0.5) * dLng;
+                    this._sheetLinesLayer.Markers.Add(new AZMapMarkerPoint(new PointLatLng(lat, lng - shift)) { Size = 0, Title = SheetLines.GetNumber(scale, lat, lng) });
                 }
             }
         }

@@ -31,7 +31,7 @@ namespace SellaTia.MapControl.Demo.Tests
         }
 
         [Fact]
-        public void CheckingFillsTheScalesForTheZoomAndUncheckingRemovesTheGrid()
+        public void CheckingFillsTheScalesForEachZoomAndUncheckingRemovesTheGrid()
         {
             Run(f =>
             {
@@ -41,8 +41,12 @@ namespace SellaTia.MapControl.Demo.Tests
                     Assert.Equal(SheetLines.ScaleNames.Take(5), combo.Items.Cast<string>());
                     Map(f).MapControl.Zoom = 12;
                     Assert.Equal(SheetLines.ScaleNames, combo.Items.Cast<string>());
+                    Assert.Equal("1:5万", combo.SelectedItem);
+                    Assert.NotEmpty(Grid(f).Routes);
+                    Map(f).MapControl.Zoom = 5;
+                    Assert.Equal(SheetLines.ScaleNames.Take(3), combo.Items.Cast<string>());
                     Assert.Empty(Grid(f).Routes);
-                    combo.SelectedItem = "1:1万";
+                    combo.SelectedItem = "1:100万";
                     Assert.NotEmpty(Grid(f).Routes);
                 });
                 Assert.Empty(Grid(f).Routes);
