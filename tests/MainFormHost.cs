@@ -28,23 +28,30 @@ namespace SellaTia.MapControl.Demo.Tests
                         {
                             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                             _form = new MainForm();
-                            // MainForm_Shown waits in FreeForm's ShowDialog: a timer closes it from inside that loop
-                            var closer = new System.Windows.Forms.Timer { Interval = 100 };
-                            closer.Tick += (s, e) => CloseOpenForms<FreeForm>();
-                            closer.Start();
-                            _form.Shown += (s, e) => _form.BeginInvoke((MethodInvoker)(() =>
+                            // MainForm_Shown blocks in FreeForm.ShowDialog before a later Shown handler runs:
+                            // a timer (it ticks in that modal loop too) closes the FreeForm once it is open.
+                            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                            timer.Tick += (s, e) =>
                             {
-                                closer.Dispose();
+                                if (!Application.OpenForms.OfType<FreeForm>().Any())
+                                    return;
+                                timer.Dispose();
                                 CloseOpenForms<FreeForm>();
                                 Ready.Set();
-                            }));
+                            };
+                            timer.Start();
                             Application.Run(_form);
                         });
+                        // Controls left to the finalizers at the domain's unload crash Mono's X11 driver: dispose them first.
+                        AppDomain.CurrentDomain.DomainUnload += (s, e) => _form.Invoke((MethodInvoker)(() =>
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                                f.Dispose();
+                            Application.ExitThread();
+                        }));
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.IsBackground = true;
                         thread.Start();
-                        // the form goes with the test domain, without the exit prompt
-                        AppDomain.CurrentDomain.DomainUnload += (s, e) => _form.Invoke((MethodInvoker)(() => { _form.Dispose(); Application.ExitThread(); }));
                         if (!Ready.Wait(TimeSpan.FromSeconds(60)))
                             throw new TimeoutException("MainForm did not show");
                     }
