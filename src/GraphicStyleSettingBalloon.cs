@@ -476,18 +476,15 @@ namespace SellaTia.MapControl.Demo.Forms
         {
             try
             {
-                // This must be filled first. Setting a colour picker below raises
-                // SelectedColorChanged, which runs SetLineStyle or SetPolyStyle. Those look up the
-                // style combo's text ("实线" by default) in this dictionary.
+                // The change events that the settings below raise are held back until the end, so
+                // that no Set*Style run saves a half-filled form over the stored values.
+                this._initializing = true;
                 _lineStyles = new Dictionary<string, DashStyle>();
                 _lineStyles.Add("实线",DashStyle.Solid);
                 _lineStyles.Add("线段", DashStyle.Dash);
                 _lineStyles.Add("点", DashStyle.Dot);
                 _lineStyles.Add("线段点", DashStyle.DashDot);
                 _lineStyles.Add("线段点点", DashStyle.DashDotDot);
-                // Each assignment to SelectedColor, SelectedIndex or Text below raises its change
-                // event. The matching Set*Style method then runs, rewrites UserConfig and may save
-                // it, so later reads here can see values written by that run.
                 if (!String.IsNullOrEmpty(ConstVar.UserConfig.PointColor))
                 {
                     _graphicPointColorPickerDropDown.SelectedColor = ColorTranslator.FromHtml(ConstVar.UserConfig.PointColor);
@@ -591,7 +588,13 @@ namespace SellaTia.MapControl.Demo.Forms
             catch (Exception ex) {
                 LogUtil.Error(ex,null);
             }
+            this._initializing = false;
+            this.SetPointStyle();
+            this.SetLineStyle();
+            this.SetPolyStyle();
         }
+
+        private bool _initializing;
 
         /// <summary>
         /// Builds the point pen, brush and size from the three point controls, then saves the
@@ -785,17 +788,20 @@ namespace SellaTia.MapControl.Demo.Forms
 
         private void _graphicPointStyleChanged(object sender, EventArgs e)
         {
-            this.SetPointStyle();
+            if (!this._initializing)
+                this.SetPointStyle();
         }
 
         private void _graphicLineStyleChanged(object sender, EventArgs e)
         {
-            this.SetLineStyle();
+            if (!this._initializing)
+                this.SetLineStyle();
         }
 
         private void _graphicPolyStyleChanged(object sender, EventArgs e)
         {
-            this.SetPolyStyle();
+            if (!this._initializing)
+                this.SetPolyStyle();
         }
     }
 }
