@@ -12,6 +12,11 @@ namespace SellaTia.MapControl.Demo.Forms
         private DevComponents.DotNetBar.RibbonBar _markerRibbonBar;
         private DevComponents.DotNetBar.ItemContainer _pcztCheckItemContainer;
         private DevComponents.DotNetBar.ItemContainer _mapOperationSwitchItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _measureItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _markerItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _otherItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _locationItemContainer;
+        private DevComponents.DotNetBar.ItemContainer _mapOpenItemContainer;
 
         #region Windows 窗体设计器生成的代码
 
@@ -46,6 +51,7 @@ namespace SellaTia.MapControl.Demo.Forms
             this._toolRibbonPanel = new RibbonPanel();
             this._buttonStyleVS2012 = new ButtonItem();
             this.buttonItem19 = new ButtonItem();
+            this.buttonItem179 = new ButtonItem();
             this._buttonStyleVistaGlass = new ButtonItem();
             this._buttonStyleWin7 = new ButtonItem();
             this.buttonItem7 = new ButtonItem();
@@ -114,7 +120,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._mapOpenWMTSButton = new ButtonItem();
             this._statusBar = new Bar();
             this.ribbonBar1 = new RibbonBar();
-            this.galleryContainer1 = new GalleryContainer();
             this.buttonItem247 = new ButtonItem();
             this.buttonItem248 = new ButtonItem();
             this.buttonItem250 = new ButtonItem();
@@ -424,33 +429,33 @@ namespace SellaTia.MapControl.Demo.Forms
             this._markerRibbonBar = new RibbonBar();
             this._pcztCheckItemContainer = new ItemContainer();
             this._mapOperationSwitchItemContainer = new ItemContainer();
+            this._measureItemContainer = new ItemContainer();
+            this._markerItemContainer = new ItemContainer();
+            this._otherItemContainer = new ItemContainer();
+            this._locationItemContainer = new ItemContainer();
+            this._mapOpenItemContainer = new ItemContainer();
             this.SuspendLayout();
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             // 
             // _appCommandExit
             // 
-            this._appCommandExit.Name = "_appCommandExit";
             this._appCommandExit.Executed += new System.EventHandler(this.AppCommandExit_Executed);
             // 
             // _appCommandTheme
             // 
-            this._appCommandTheme.Name = "_appCommandTheme";
             this._appCommandTheme.Executed += new System.EventHandler(this.AppCommandTheme_Executed);
             // 
             // _appStateCommand
             // 
-            this._appStateCommand.Name = "_appStateCommand";
             this._appStateCommand.Executed += new System.EventHandler(this.RibbonStateCommand_Executed);
             // 
             // _mapFormOpen
             // 
-            this._mapFormOpen.Name = "_mapFormOpen";
             this._mapFormOpen.Executed += new System.EventHandler(this.MapButton_Click);
             // 
             // _appCommandGoToUrl
             // 
-            this._appCommandGoToUrl.Name = "_appCommandGoToUrl";
             this._appCommandGoToUrl.Executed += new System.EventHandler(this.AppCommandGoToUrl_Executed);
             // 
             // _ribbonControl
@@ -637,7 +642,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _mapSwitchRibbonBar
             // 
-            this._mapSwitchRibbonBar.AutoSize = true;
             this._mapSwitchRibbonBar.Dock = DockStyle.Left;
             this._mapSwitchRibbonBar.Items.AddRange(new BaseItem[] {
             this._mapSwitchGalleryContainer});
@@ -681,14 +685,17 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _mapOpenRibbonBar
             // 
-            this._mapOpenRibbonBar.AutoSize = true;
             this._mapOpenRibbonBar.Dock = DockStyle.Left;
             this._mapOpenRibbonBar.Items.AddRange(new BaseItem[] {
+            this._mapOpenItemContainer});
+            this._mapOpenRibbonBar.Name = "_mapOpenRibbonBar";
+            this._mapOpenRibbonBar.Text = "打开";
+            this._mapOpenItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._mapOpenItemContainer.Name = "_mapOpenItemContainer";
+            this._mapOpenItemContainer.SubItems.AddRange(new BaseItem[] {
             this._mapOpenAZDBButton,
             this._mapOpenWMTSButton,
             this.buttonItem19});
-            this._mapOpenRibbonBar.Name = "_mapOpenRibbonBar";
-            this._mapOpenRibbonBar.Text = "打开";
             // 
             // _mapOpenAZDBButton
             // 
@@ -710,7 +717,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _mapOperationRibbonBar
             // 
-            this._mapOperationRibbonBar.AutoSize = true;
             this._mapOperationRibbonBar.Dock = DockStyle.Left;
             this._mapOperationRibbonBar.Items.AddRange(new BaseItem[] {
             this._mapOperationPanButton,
@@ -787,22 +793,23 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // ribbonBar1
             // 
-            this.ribbonBar1.AutoSize = true;
             this.ribbonBar1.Dock = DockStyle.Left;
             this.ribbonBar1.Items.AddRange(new BaseItem[] {
-            this.galleryContainer1});
+            this.buttonItem179});
             this.ribbonBar1.Name = "ribbonBar1";
             this.ribbonBar1.Text = "地图颜色";
             // 
-            // galleryContainer1
+            // buttonItem179
             // 
-            this.galleryContainer1.Name = "galleryContainer1";
-            this.galleryContainer1.SubItems.AddRange(new BaseItem[] {
+            this.buttonItem179.AutoExpandOnClick = true;
+            this.buttonItem179.Name = "buttonItem179";
+            this.buttonItem179.SubItems.AddRange(new BaseItem[] {
             this.buttonItem247,
             this.buttonItem248,
             this.buttonItem250,
             this.buttonItem251,
             this.buttonItem252});
+            this.buttonItem179.Text = "颜色";
             this.buttonItem247.Checked = true;
             this.buttonItem247.Name = "buttonItem247";
             this.buttonItem247.OptionGroup = "mapcolor";
@@ -827,14 +834,17 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _locationRibbonBar
             // 
-            this._locationRibbonBar.AutoSize = true;
             this._locationRibbonBar.Dock = DockStyle.Left;
             this._locationRibbonBar.Items.AddRange(new BaseItem[] {
+            this._locationItemContainer});
+            this._locationRibbonBar.Name = "_locationRibbonBar";
+            this._locationRibbonBar.Text = "定位";
+            this._locationItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._locationItemContainer.Name = "_locationItemContainer";
+            this._locationItemContainer.SubItems.AddRange(new BaseItem[] {
             this._locationByAddressButton,
             this._locationByLatlngButton,
             this._locationByIpButtonClick});
-            this._locationRibbonBar.Name = "_locationRibbonBar";
-            this._locationRibbonBar.Text = "定位";
             this._locationByAddressButton.Name = "_locationByAddressButton";
             this._locationByAddressButton.Text = "地址";
             this._locationByAddressButton.Click += new System.EventHandler(this.LocationAddressButton_Click);
@@ -847,7 +857,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _rectifyRibbonBar
             // 
-            this._rectifyRibbonBar.AutoSize = true;
             this._rectifyRibbonBar.Dock = DockStyle.Left;
             this._rectifyRibbonBar.Items.AddRange(new BaseItem[] {
             this._rectifyLatlngButton});
@@ -859,14 +868,17 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _otherRibbonBar
             // 
-            this._otherRibbonBar.AutoSize = true;
             this._otherRibbonBar.Dock = DockStyle.Left;
             this._otherRibbonBar.Items.AddRange(new BaseItem[] {
+            this._otherItemContainer});
+            this._otherRibbonBar.Name = "_otherRibbonBar";
+            this._otherRibbonBar.Text = "其他";
+            this._otherItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._otherItemContainer.Name = "_otherItemContainer";
+            this._otherItemContainer.SubItems.AddRange(new BaseItem[] {
             this._qqButton,
             this._openSiteButton,
             this._gifButton});
-            this._otherRibbonBar.Name = "_otherRibbonBar";
-            this._otherRibbonBar.Text = "其他";
             this._qqButton.Name = "_qqButton";
             this._qqButton.Text = "QQ";
             this._qqButton.Click += new System.EventHandler(this.qqButton_Click);
@@ -890,7 +902,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _graphicRibbonBar
             // 
-            this._graphicRibbonBar.AutoSize = true;
             this._graphicRibbonBar.Dock = DockStyle.Left;
             this._graphicRibbonBar.Items.AddRange(new BaseItem[] {
             this._graphicDrawMarkerButton,
@@ -937,7 +948,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _pcztRibbonBar
             // 
-            this._pcztRibbonBar.AutoSize = true;
             this._pcztRibbonBar.Dock = DockStyle.Left;
             this._pcztRibbonBar.Items.AddRange(new BaseItem[] {
             this._graphicPCZItemContainer,
@@ -950,13 +960,10 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicSelectProvinceCombo,
             this._graphicSelectCityCombo,
             this._graphicSelectZoneCombo});
-            this._graphicSelectProvinceCombo.ComboWidth = 120;
             this._graphicSelectProvinceCombo.Name = "_graphicSelectProvinceCombo";
             this._graphicSelectProvinceCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
-            this._graphicSelectCityCombo.ComboWidth = 120;
             this._graphicSelectCityCombo.Name = "_graphicSelectCityCombo";
             this._graphicSelectCityCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
-            this._graphicSelectZoneCombo.ComboWidth = 120;
             this._graphicSelectZoneCombo.Name = "_graphicSelectZoneCombo";
             this._graphicSelectZoneCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
             this._graphicTownItemContainer.LayoutOrientation = eOrientation.Vertical;
@@ -965,7 +972,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicSelectTownCombo,
             this._pcztCheckItemContainer,
             this._pcztLabelItem});
-            this._graphicSelectTownCombo.ComboWidth = 120;
             this._graphicSelectTownCombo.Name = "_graphicSelectTownCombo";
             this._graphicSelectTownCombo.SelectedIndexChanged += new System.EventHandler(this.ProvinceCityZoneTown_SelectedIndexChanged);
             this._pcztCheckItemContainer.Name = "_pcztCheckItemContainer";
@@ -981,7 +987,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _sheetlineRibbonBar
             // 
-            this._sheetlineRibbonBar.AutoSize = true;
             this._sheetlineRibbonBar.Dock = DockStyle.Left;
             this._sheetlineRibbonBar.Items.AddRange(new BaseItem[] {
             this._graphicSheetlineItemContainer});
@@ -995,21 +1000,23 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicShowSheetlinesNameCombo});
             this._graphicEnableSheetlinesCheckbox.Name = "_graphicEnableSheetlinesCheckbox";
             this._graphicEnableSheetlinesCheckbox.Text = "分幅";
-            this._graphicDrawSheetlinesCombo.ComboWidth = 100;
             this._graphicDrawSheetlinesCombo.Name = "_graphicDrawSheetlinesCombo";
             this._graphicShowSheetlinesNameCombo.Name = "_graphicShowSheetlinesNameCombo";
             this._graphicShowSheetlinesNameCombo.Text = "显示名称";
             // 
             // _markerRibbonBar
             // 
-            this._markerRibbonBar.AutoSize = true;
             this._markerRibbonBar.Dock = DockStyle.Left;
             this._markerRibbonBar.Items.AddRange(new BaseItem[] {
+            this._markerItemContainer});
+            this._markerRibbonBar.Name = "_markerRibbonBar";
+            this._markerRibbonBar.Text = "标注";
+            this._markerItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._markerItemContainer.Name = "_markerItemContainer";
+            this._markerItemContainer.SubItems.AddRange(new BaseItem[] {
             this._markerReadGpxButton,
             this._markerReadFileButton,
             this._markerLayerManageButton});
-            this._markerRibbonBar.Name = "_markerRibbonBar";
-            this._markerRibbonBar.Text = "标注";
             this._markerReadGpxButton.Name = "_markerReadGpxButton";
             this._markerReadGpxButton.Text = "GPX";
             this._markerReadFileButton.Name = "_markerReadFileButton";
@@ -1019,13 +1026,16 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _measureRibbonBar
             // 
-            this._measureRibbonBar.AutoSize = true;
             this._measureRibbonBar.Dock = DockStyle.Left;
             this._measureRibbonBar.Items.AddRange(new BaseItem[] {
-            this._measureDrawLineButton,
-            this._measureDrawPolygonButton});
+            this._measureItemContainer});
             this._measureRibbonBar.Name = "_measureRibbonBar";
             this._measureRibbonBar.Text = "测量";
+            this._measureItemContainer.LayoutOrientation = eOrientation.Vertical;
+            this._measureItemContainer.Name = "_measureItemContainer";
+            this._measureItemContainer.SubItems.AddRange(new BaseItem[] {
+            this._measureDrawLineButton,
+            this._measureDrawPolygonButton});
             this._measureDrawLineButton.Name = "_measureDrawLineButton";
             this._measureDrawLineButton.Text = "长度";
             this._measureDrawPolygonButton.Name = "_measureDrawPolygonButton";
@@ -1038,7 +1048,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._superTabControl.Controls.Add(this.superTabControlPanel3);
             this._superTabControl.Controls.Add(this.superTabControlPanel4);
             this._superTabControl.Name = "_superTabControl";
-            this._superTabControl.SelectedTabIndex = 0;
             this._superTabControl.Size = new Size(800, 500);
             this._superTabControl.Tabs.AddRange(new BaseItem[] {
             this._settingSuperTabItem,
@@ -1156,7 +1165,6 @@ namespace SellaTia.MapControl.Demo.Forms
             this._productsButtonItem5,
             this._productsButtonItem6,
             this._productsButtonItem7});
-            this._aboutItemPanel.LayoutOrientation = eOrientation.Vertical;
             this._aboutItemPanel.Name = "_aboutItemPanel";
             this._productsButtonItem1.Command = this._appCommandGoToUrl;
             this._productsButtonItem1.CommandParameter = "http://www.vendor-site.example/";
@@ -1202,7 +1210,6 @@ namespace SellaTia.MapControl.Demo.Forms
             // 
             // _statusBar
             // 
-            this._statusBar.BarType = eBarType.StatusBar;
             this._statusBar.Dock = DockStyle.Bottom;
             this._statusBar.Items.AddRange(new BaseItem[] {
             this._statusMapInfoLabelItem,
@@ -1211,15 +1218,10 @@ namespace SellaTia.MapControl.Demo.Forms
             this._statusTileLoadProgressBar});
             this._statusBar.Name = "_statusBar";
             this._statusMapInfoLabelItem.Name = "_statusMapInfoLabelItem";
-            this._statusMapInfoLabelItem.Width = 160;
             this._statusTempInfoLabelItem.Name = "_statusTempInfoLabelItem";
-            this._statusTempInfoLabelItem.Width = 260;
             this._statusCorrdsInfoLabelItem.Name = "_statusCorrdsInfoLabelItem";
-            this._statusCorrdsInfoLabelItem.Width = 260;
             this._statusTileLoadProgressBar.Name = "_statusTileLoadProgressBar";
-            this._statusTileLoadProgressBar.ProgressType = eProgressItemType.Marquee;
             this._statusTileLoadProgressBar.Visible = false;
-            this._statusTileLoadProgressBar.Width = 120;
             // 
             // MainForm
             // 
