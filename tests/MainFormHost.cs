@@ -42,6 +42,12 @@ namespace SellaTia.MapControl.Demo.Tests
                             timer.Start();
                             Application.Run(_form);
                         });
+                        // Forms left undisposed at unload are finalized after the display is gone (Mono crashes there).
+                        AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+                        {
+                            if (_form != null && _form.IsHandleCreated)
+                                _form.Invoke((MethodInvoker)_form.Dispose);
+                        };
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.IsBackground = true;
                         thread.Start();
