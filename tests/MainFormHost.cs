@@ -42,12 +42,13 @@ namespace SellaTia.MapControl.Demo.Tests
                             timer.Start();
                             Application.Run(_form);
                         });
-                        // Forms left undisposed at unload are finalized after the display is gone (Mono crashes there).
-                        AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+                        // Controls left to the finalizers at the domain's unload crash Mono's X11 driver: dispose them first.
+                        AppDomain.CurrentDomain.DomainUnload += (s, e) => _form.Invoke((MethodInvoker)(() =>
                         {
-                            if (_form != null && _form.IsHandleCreated)
-                                _form.Invoke((MethodInvoker)_form.Dispose);
-                        };
+                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                                f.Dispose();
+                            Application.ExitThread();
+                        }));
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.IsBackground = true;
                         thread.Start();
