@@ -16,8 +16,6 @@ namespace SellaTia.MapControl.Demo.Tests
     {
         private static ComboBoxItem Combo(MainForm f, string name) { return (ComboBoxItem)Field(f, name); }
 
-        private static MapForm Map(MainForm f) { return (MapForm)Field(f, "_mapForm"); }
-
         private static string[] Names(ComboBoxItem c) { return c.Items.Cast<object>().Select(i => i.ToString()).ToArray(); }
 
         private static void Choose(ComboBoxItem c, string name)

@@ -16,17 +16,6 @@ namespace SellaTia.MapControl.Demo.Tests
     {
         private static readonly string ConfigFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UserConfig.xml");
 
-        private static MapForm Map(MainForm f)
-        {
-            return (MapForm)Field(f, "_mapForm");
-        }
-
-        /// <summary>Clicks the ribbon button as its view does.</summary>
-        private static void Press(MainForm f, string button)
-        {
-            Call(Field(f, button), "OnClick");
-        }
-
         private static void Mouse(Control map, string handler, int x, int y, int clicks = 1)
         {
             Call(map, handler, new MouseEventArgs(MouseButtons.Left, clicks, x, y, 0));
@@ -56,7 +45,7 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 var m = Map(f);
-                Press(f, "_graphicDrawMarkerButton");
+                MainFormHost.Click(f, "_graphicDrawMarkerButton");
                 int before = m.GraphicLayer.Markers.Count;
                 Click(m, 10, 10);
                 var marker = (AZMapMarkerPoint)m.GraphicLayer.Markers.Last();
@@ -65,7 +54,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Equal(ConstVar.FeaturePointSize, marker.Size);
                 Assert.Equal(m.MapControl.FromLocalToLatLng(m.MapControl.Width / 2 + 10, m.MapControl.Height / 2 + 10), marker.Position);
                 Assert.StartsWith("标注点", DrawText(f));
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
             });
         }
 
@@ -75,7 +64,7 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 var m = Map(f);
-                Press(f, "_graphicDrawRectangleButton");
+                MainFormHost.Click(f, "_graphicDrawRectangleButton");
                 Click(m, -50, -40);
                 Click(m, 60, 30);
                 var rect = m.GraphicLayer.Polygons.Last();
@@ -84,7 +73,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Equal(rect.Points[1].Lng, rect.Points[2].Lng);
                 Assert.Same(ConstVar.FeaturePolygonFill, rect.Fill);
                 Assert.StartsWith("矩形", DrawText(f));
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
             });
         }
 
@@ -94,7 +83,7 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 var m = Map(f);
-                Press(f, "_graphicDrawRouteButton");
+                MainFormHost.Click(f, "_graphicDrawRouteButton");
                 Click(m, -50, 0);
                 Click(m, 0, 40);
                 Click(m, 50, 0, true);
@@ -103,7 +92,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Same(ConstVar.FeatureRouteStroke, route.Stroke);
                 Assert.Equal("路线：3 个点", DrawText(f));
 
-                Press(f, "_graphicDrawPolygonButton");
+                MainFormHost.Click(f, "_graphicDrawPolygonButton");
                 Click(m, -50, 0);
                 Click(m, 0, 40);
                 Click(m, 50, 0);
@@ -112,7 +101,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Equal(4, polygon.Points.Count);
                 Assert.Same(ConstVar.FeaturePolygonStroke, polygon.Stroke);
                 Assert.Equal("多边形：4 个点", DrawText(f));
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
             });
         }
 
@@ -122,9 +111,9 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 var m = Map(f);
-                Press(f, "_graphicDrawMarkerButton");
+                MainFormHost.Click(f, "_graphicDrawMarkerButton");
                 Assert.False(m.MapControl.CanDragMap);
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
                 int before = m.GraphicLayer.Markers.Count;
                 Click(m, 5, 5);
                 Assert.True(m.MapControl.CanDragMap);
@@ -138,13 +127,13 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 var m = Map(f);
-                Press(f, "_graphicDrawMarkerButton");
+                MainFormHost.Click(f, "_graphicDrawMarkerButton");
                 Click(m, 0, 0);
-                Press(f, "_graphicClearButton");
+                MainFormHost.Click(f, "_graphicClearButton");
                 Assert.Empty(m.GraphicLayer.Markers);
                 Assert.Empty(m.GraphicLayer.Routes);
                 Assert.Empty(m.GraphicLayer.Polygons);
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
             });
         }
 
@@ -154,7 +143,7 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 var m = Map(f);
-                Press(f, "_measureDrawLineButton");
+                MainFormHost.Click(f, "_measureDrawLineButton");
                 Click(m, -80, 0);
                 Click(m, 80, 0, true);
                 var route = m.GraphicLayer.Routes.Last();
@@ -162,7 +151,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Equal(length, DrawText(f));
                 Assert.Equal(length, ((AZMapMarkerPoint)m.GraphicLayer.Markers.Last()).Title);
 
-                Press(f, "_measureDrawPolygonButton");
+                MainFormHost.Click(f, "_measureDrawPolygonButton");
                 Click(m, -80, -60);
                 Click(m, 80, -60);
                 Click(m, 0, 60, true);
@@ -170,7 +159,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 string area = "面积：" + MeasureUtil.FormatArea(MeasureUtil.Area(polygon.Points));
                 Assert.Equal(area, DrawText(f));
                 Assert.Equal(area, ((AZMapMarkerPoint)m.GraphicLayer.Markers.Last()).Title);
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
             });
         }
 
@@ -184,7 +173,7 @@ namespace SellaTia.MapControl.Demo.Tests
                 var keep = UserConfig.Load();
                 try
                 {
-                    Press(f, "_graphicStyleSettingButton");
+                    MainFormHost.Click(f, "_graphicStyleSettingButton");
                     var balloon = (GraphicStyleSettingBalloon)Field(f, "graphicStyleSettingBalloon");
                     Assert.True(balloon.Visible);
                     ((ColorPickerButton)Field(balloon, "_graphicLineColorPickerDropDown")).SelectedColor = System.Drawing.Color.FromArgb(0, 0, 200);
@@ -192,20 +181,20 @@ namespace SellaTia.MapControl.Demo.Tests
                     ((ComboBox)Field(balloon, "_graphicLineStyleComboBoxItem")).Text = "线段";
                     ((ComboBox)Field(balloon, "_graphicPointWidthComboBoxItem")).Text = "30";
                     balloon.Close();
-                    Press(f, "_graphicDrawRouteButton");
+                    MainFormHost.Click(f, "_graphicDrawRouteButton");
                     Click(m, -30, 0);
                     Click(m, 30, 0, true);
                     var stroke = m.GraphicLayer.Routes.Last().Stroke;
                     Assert.Equal(System.Drawing.Color.FromArgb(0, 0, 200), stroke.Color);
                     Assert.Equal(5f, stroke.Width);
                     Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dash, stroke.DashStyle);
-                    Press(f, "_mapOperationPanButton");
+                    MainFormHost.Click(f, "_mapOperationPanButton");
 
                     // as after a restart: the stored values are read back, and opening the balloon keeps them
                     saved = System.IO.File.ReadAllText(ConfigFile);
                     var read = UserConfig.Load();
                     Assert.Equal(new object[] { "#0000C8", 5, "线段", 30 }, new object[] { read.LineColor, read.LineWidth, read.LineStyle, read.PointWidth });
-                    Press(f, "_graphicStyleSettingButton");
+                    MainFormHost.Click(f, "_graphicStyleSettingButton");
                     ((Form)Field(f, "graphicStyleSettingBalloon")).Close();
                     Assert.Equal(saved, System.IO.File.ReadAllText(ConfigFile));
                 }
@@ -245,14 +234,14 @@ namespace SellaTia.MapControl.Demo.Tests
             {
                 var m = Map(f);
                 int routes = m.GraphicLayer.Routes.Count, polygons = m.GraphicLayer.Polygons.Count;
-                Press(f, "_graphicDrawRouteButton");
+                MainFormHost.Click(f, "_graphicDrawRouteButton");
                 Click(m, 0, 0, true);
-                Press(f, "_measureDrawPolygonButton");
+                MainFormHost.Click(f, "_measureDrawPolygonButton");
                 Click(m, -20, 0);
                 Click(m, 20, 0, true);
                 Assert.Equal(routes, m.GraphicLayer.Routes.Count);
                 Assert.Equal(polygons, m.GraphicLayer.Polygons.Count);
-                Press(f, "_mapOperationPanButton");
+                MainFormHost.Click(f, "_mapOperationPanButton");
             });
         }
     }

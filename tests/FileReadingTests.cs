@@ -37,11 +37,6 @@ namespace SellaTia.MapControl.Demo.Tests
             return path;
         }
 
-        private static MapForm Map(MainForm f)
-        {
-            return (MapForm)Field(f, "_mapForm");
-        }
-
         private static List<GraphicLayer> Layers(MapForm map)
         {
             return (List<GraphicLayer>)Field(map, "markerLayers");

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SellaTia.MapControl.Demo.Forms;
 
@@ -15,6 +16,8 @@ namespace SellaTia.MapControl.Demo.Tests
     {
         private static MainForm _form;
         private static readonly ManualResetEventSlim Ready = new ManualResetEventSlim();
+
+        public static bool FreeFormShown { get; private set; }
 
         public static MainForm Form
         {
@@ -37,6 +40,7 @@ namespace SellaTia.MapControl.Demo.Tests
                                     return;
                                 timer.Dispose();
                                 CloseOpenForms<FreeForm>();
+                                FreeFormShown = true;
                                 Ready.Set();
                             };
                             timer.Start();
@@ -89,6 +93,39 @@ namespace SellaTia.MapControl.Demo.Tests
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static MapForm Map(MainForm f)
+        {
+            return (MapForm)Field(f, "_mapForm");
+        }
+
+        /// <summary>Clicks a ribbon item as the user does (its command, option group and Click handlers).</summary>
+        public static void Click(MainForm f, string item)
+        {
+            Call(Field(f, item), "OnClick");
+        }
+
+        public static void Wait(Func<bool> condition)
+        {
+            bool met = condition();
+            for (int i = 0; i < 200 && !met; i++)
+            {
+                Thread.Sleep(100);
+                met = condition();
+            }
+            Xunit.Assert.True(met);
+        }
+
+        /// <summary>Answers the next message box with the given button, on the form's thread.</summary>
+        public static Task Answer(DialogResult result)
+        {
+            return Task.Run(() => Wait(() => Run(f =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name.Contains("MessageBox"));
+                if (box != null) box.DialogResult = result;
+                return box != null;
+            })));
         }
 
         public static void CloseOpenForms<T>() where T : Form

@@ -12,8 +12,6 @@ namespace SellaTia.MapControl.Demo.Tests
     /// <summary>The map-sheet grid (分幅): 分幅 fills the scales for the zoom, a scale draws its grid, 显示名称 labels each sheet.</summary>
     public class SheetLinesTests
     {
-        private static MapForm Map(MainForm f) { return (MapForm)Field(f, "_mapForm"); }
-
         private static GraphicLayer Grid(MainForm f) { return (GraphicLayer)Field(Map(f), "_sheetLinesLayer"); }
 
         /// <summary>Checks 分幅 at zoom 9 (centred on Beijing), chooses the scale, then runs the test and unchecks.</summary>
