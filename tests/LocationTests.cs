@@ -29,7 +29,7 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Run(f =>
             {
-                var balloon = Open<LocationByAddressBalloon>(f, "LocationAddressButton_Click", "_locationByAddressButton", "locationByAddressBolloon");
+                var balloon = Open<LocationByAddressBalloon>(f, "_locationByAddressButton", "locationByAddressBolloon");
                 Box(balloon, "addressTextBox").Text = "北京市东城区";
                 Call(balloon, "locationButton_Click", null, EventArgs.Empty);
                 AssertAt(Map(f).MapControl.Position, 39.915, 116.415, 1e-9);
@@ -47,13 +47,13 @@ namespace SellaTia.MapControl.Demo.Tests
             Run(f =>
             {
                 Mercator(f);
-                var balloon = Open<Form>(f, "LocationByLatlngButton_Click", "_locationByLatlngButton", "locationByLatlngBolloon");
+                var balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
                 Box(balloon, "lngTextBox").Text = "116.3975";
                 Box(balloon, "latTextBox").Text = "39.9087";
                 Call(balloon, "locationButton_Click", null, EventArgs.Empty);
                 AssertAt(Map(f).MapControl.Position, 39.9087, 116.3975, 1e-9);
                 balloon.Close();
-                balloon = Open<Form>(f, "LocationByLatlngButton_Click", "_locationByLatlngButton", "locationByLatlngBolloon");
+                balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
                 Assert.Equal("116.3975", Box(balloon, "lngTextBox").Text);
                 Assert.Equal("39.9087", Box(balloon, "latTextBox").Text);
 
@@ -89,10 +89,10 @@ namespace SellaTia.MapControl.Demo.Tests
             // tests/App.config points IPLocationUrl at this server; once it is gone the lookup fails.
             using (var server = new Server(path => Encoding.UTF8.GetBytes("{\"lat\":31.2304,\"lng\":121.4737}"), 18741))
             {
-                Run(f => Call(f, "LocationByIpButton_Click", null, EventArgs.Empty));
+                Run(f => Click(f, "_locationByIpButtonClick"));
                 Run(f => AssertAt(Map(f).MapControl.Position, 31.2304, 121.4737, 1e-9));
             }
-            Run(f => Call(f, "LocationByIpButton_Click", null, EventArgs.Empty));
+            Run(f => Click(f, "_locationByIpButtonClick"));
             Assert.True(Run(f => Noticed("IP定位失败")));
         }
 
@@ -101,7 +101,7 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Run(f =>
             {
-                var balloon = Open<Form>(f, "RectifyLatlngButton_Click", "_rectifyLatlngButton", "rectifyLatlngBolloon");
+                var balloon = Open<Form>(f, "_rectifyLatlngButton", "rectifyLatlngBolloon");
                 Box(balloon, "lngTextBox1").Text = "116.3975";
                 Box(balloon, "latTextBox1").Text = "39.9087";
                 Call(balloon, "transButton_Click", null, EventArgs.Empty);
@@ -139,14 +139,14 @@ namespace SellaTia.MapControl.Demo.Tests
                     insert.ExecuteNonQuery();
                 }
             }
-            Run(f => Dialogs(() => Call(f, "_mapOpenAZDBButton_Click", null, EventArgs.Empty), file));
+            Run(f => Dialogs(() => Click(f, "_mapOpenAZDBButton"), file));
             Run(f =>
             {
                 Assert.Equal(10, Map(f).MapControl.Zoom);
                 AssertAt(Map(f).MapControl.Position, 40.044305, 116.542969, 1e-5);
             });
             Assert.Equal(Color.Red.ToArgb(), CentrePixel().ToArgb());
-            var shown = Run(f => Dialogs(() => Call(f, "_mapOpenAZDBButton_Click", null, EventArgs.Empty), file + ".none"));
+            var shown = Run(f => Dialogs(() => Click(f, "_mapOpenAZDBButton"), file + ".none"));
             Assert.Contains(shown, t => t.Contains("文件不存在！"));
         }
 
@@ -164,7 +164,7 @@ namespace SellaTia.MapControl.Demo.Tests
                     + "<TileWidth>256</TileWidth><TileHeight>256</TileHeight><MatrixWidth>1</MatrixWidth><MatrixHeight>1</MatrixHeight></TileMatrix></TileMatrixSet></Contents></Capabilities>";
                 Run(f =>
                 {
-                    var balloon = Open<Form>(f, "_mapOpenWMTSButton_Click", "_mapOpenWMTSButton", "openWMTSBalloon");
+                    var balloon = Open<Form>(f, "_mapOpenWMTSButton", "openWMTSBalloon");
                     Box(balloon, "urlTextBox").Text = server.Url + "wmts";
                     Call(balloon, "openButton_Click", null, EventArgs.Empty);
                     Assert.Equal("测试影像", Map(f).Text);
@@ -188,7 +188,7 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Run(f =>
             {
-                var balloon = Open<Form>(f, "LocationByLatlngButton_Click", "_locationByLatlngButton", "locationByLatlngBolloon");
+                var balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
                 Box(balloon, "lngTextBox").Text = "-73.5";
                 Box(balloon, "latTextBox").Text = "0.000278";
                 Call(balloon, "transButton_Click", null, EventArgs.Empty);
@@ -211,7 +211,7 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Run(f =>
             {
-                var balloon = Open<Form>(f, "RectifyLatlngButton_Click", "_rectifyLatlngButton", "rectifyLatlngBolloon");
+                var balloon = Open<Form>(f, "_rectifyLatlngButton", "rectifyLatlngBolloon");
                 string[] Convert(bool g2w, string lng, string lat)
                 {
                     ((CheckBox)Field(balloon, "G2WCheckBox")).Checked = g2w;
@@ -248,21 +248,17 @@ namespace SellaTia.MapControl.Demo.Tests
 
         #region 辅助
 
-        private static MapForm Map(MainForm f)
-        {
-            return (MapForm)Field(f, "_mapForm");
-        }
-
         private static void Mercator(MainForm f)
         {
             Map(f).ChangeMapProvider(AZMapProviders.GetMapProviderByName("GoogleMap"));
         }
 
-        private static T Open<T>(MainForm f, string handler, string item, string field) where T : Form
+        /// <summary>Clicks the ribbon item and returns the balloon it opens (a new one: one left open is closed first).</summary>
+        private static T Open<T>(MainForm f, string item, string field) where T : Form
         {
             var old = Field(f, field) as Form;
             if (old != null) old.Dispose();
-            Call(f, handler, Field(f, item), EventArgs.Empty);
+            Click(f, item);
             return (T)Field(f, field);
         }
 
