@@ -1,4 +1,3 @@
-// MapForm: locating (by address, by lat/lng, by a placemark to mark, by IP).
 using System;
 using AZMap;
 using AZMap.Util;
@@ -7,6 +6,9 @@ using DevComponents.DotNetBar;
 
 namespace SellaTia.MapControl.Demo.Forms
 {
+    /// <summary>
+    /// 定位：按地址（定位并标注）、按经纬度、按坐标定位并标注名称、按IP
+    /// </summary>
     public partial class MapForm
     {
         #region 定位
