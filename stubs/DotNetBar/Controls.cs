@@ -24,6 +24,21 @@ namespace DevComponents.DotNetBar
 
         public eDotNetBarStyle Style { get; set; }
 
+        // Painted here so that the text of small buttons is not clipped away by the button's padding.
+        private bool _hot;
+        protected override void OnMouseEnter(EventArgs e) { _hot = true; Invalidate(); base.OnMouseEnter(e); }
+        protected override void OnMouseLeave(EventArgs e) { _hot = false; Invalidate(); base.OnMouseLeave(e); }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            var g = e.Graphics;
+            using (var b = new SolidBrush(_hot && Enabled ? FlatAppearance.MouseOverBackColor : BackColor)) g.FillRectangle(b, ClientRectangle);
+            g.DrawRectangle(Pens.Gray, 0, 0, Width - 1, Height - 1);
+            if (Image != null) g.DrawImage(Image, 2, (Height - Image.Height) / 2);
+            TextRenderer.DrawText(g, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding | TextFormatFlags.WordBreak);
+        }
+
         public eButtonColor ColorTable
         {
             get { return _colorTable; }
