@@ -148,6 +148,7 @@ namespace SellaTia.MapControl.Demo.Tests
             Assert.Equal(Color.Red.ToArgb(), CentrePixel().ToArgb());
             var shown = Run(f => Dialogs(() => Click(f, "_mapOpenAZDBButton"), file + ".none"));
             Assert.Contains(shown, t => t.Contains("文件不存在！"));
+            Run(Mercator);
         }
 
         [Fact]
@@ -177,6 +178,7 @@ namespace SellaTia.MapControl.Demo.Tests
             int toasts = Run(f => f.Controls.OfType<Label>().Count());
             Run(f => f.OpenWMTSService("http://127.0.0.1:1/wmts"));
             Assert.Equal(toasts + 1, Run(f => f.Controls.OfType<Label>().Count()));
+            Run(Mercator);
         }
 
         #endregion

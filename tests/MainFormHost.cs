@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using AZMap.MapProviders;
 using SellaTia.MapControl.Demo.Forms;
 
 namespace SellaTia.MapControl.Demo.Tests
@@ -30,6 +32,9 @@ namespace SellaTia.MapControl.Demo.Tests
                         var thread = new Thread(() =>
                         {
                             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                            // Tiles are asked of a closed local port: an online tile's name lookup could still be
+                            // running when the test domain unloads, which crashes Mono.
+                            AZMapProvider.WebProxy = new WebProxy("127.0.0.1", 9);
                             _form = new MainForm();
                             // MainForm_Shown blocks in FreeForm.ShowDialog before a later Shown handler runs:
                             // a timer (it ticks in that modal loop too) closes the FreeForm once it is open.
@@ -46,13 +51,18 @@ namespace SellaTia.MapControl.Demo.Tests
                             timer.Start();
                             Application.Run(_form);
                         });
-                        // Controls left to the finalizers at the domain's unload crash Mono's X11 driver: dispose them first.
-                        AppDomain.CurrentDomain.DomainUnload += (s, e) => _form.Invoke((MethodInvoker)(() =>
+                        // Controls left to the finalizers at the process's exit crash Mono's X11 driver: the
+                        // forms are disposed and the form's thread ended first.
+                        AppDomain.CurrentDomain.ProcessExit += (s, e) =>
                         {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                                f.Dispose();
-                            Application.ExitThread();
-                        }));
+                            _form.Invoke((MethodInvoker)(() =>
+                            {
+                                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                                    f.Dispose();
+                                Application.ExitThread();
+                            }));
+                            thread.Join(10000);
+                        };
                         thread.SetApartmentState(ApartmentState.STA);
                         thread.IsBackground = true;
                         thread.Start();

@@ -186,6 +186,7 @@ namespace SellaTia.MapControl.Demo.Tests
         [Fact]
         public void Settings_SavedProxyIsUsedAtNextStart()
         {
+            var before = AZMapProvider.WebProxy;
             try
             {
                 Run(f =>
@@ -209,7 +210,7 @@ namespace SellaTia.MapControl.Demo.Tests
             {
                 ApplicationConfig.WebProxyEnabled = false;
                 ApplicationConfig.SetValue("WebProxy2", "");
-                AZMapProvider.WebProxy = new EmptyWebProxy();
+                AZMapProvider.WebProxy = before;
             }
         }
 
