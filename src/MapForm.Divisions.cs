@@ -50,14 +50,14 @@ namespace SellaTia.MapControl.Demo.Forms
             this.DrawPczt();
 
             // the deepest zoom at which the whole boundary fits the map
-            List<PointLatLng> points = division.Boundaries.Points;
+            RectLatLng bounds = RectLatLng.FromPoints(division.Boundaries.Points);
             AZMap.MapProviders.AZMapProvider provider = this.MapControl.MapProvider;
             int zoom = provider.MaxZoom ?? 22;
             for (; zoom > provider.MinZoom; zoom--)
             {
                 double left, top, right, bottom;
-                provider.Projection.FromLatLngToPixel(new PointLatLng(points.Max(p => p.Lat), points.Min(p => p.Lng)), zoom, out left, out top);
-                provider.Projection.FromLatLngToPixel(new PointLatLng(points.Min(p => p.Lat), points.Max(p => p.Lng)), zoom, out right, out bottom);
+                provider.Projection.FromLatLngToPixel(bounds.LocationTopLeft, zoom, out left, out top);
+                provider.Projection.FromLatLngToPixel(bounds.LocationRightBottom, zoom, out right, out bottom);
                 if (Math.Abs(right - left) <= this.MapControl.Width && Math.Abs(bottom - top) <= this.MapControl.Height)
                     break;
             }

@@ -101,7 +101,7 @@ namespace SellaTia.MapControl.Demo.Forms
             }
             this.markerLayers.Add(layer);
             this.MapControl.Overlays.Add(layer);
-            this.MapControl.Position = new PointLatLng((all.Min(p => p.Lat) + all.Max(p => p.Lat)) / 2, (all.Min(p => p.Lng) + all.Max(p => p.Lng)) / 2);
+            this.MapControl.Position = RectLatLng.FromPoints(all).LocationMiddle;
         }
 
         #endregion

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using AZMap;
 using AZMap.WindowsForms;
@@ -57,15 +58,9 @@ namespace SellaTia.MapControl.Demo.Forms
             this._sheetLinesLayer.Markers.Clear();
             if (this._sheetLinesScale < 0)
                 return;
-            double south = 90, north = -90, west = 180, east = -180;
-            foreach (Point corner in new[] { new Point(0, 0), new Point(this.MapControl.Width, 0), new Point(0, this.MapControl.Height), new Point(this.MapControl.Width, this.MapControl.Height) })
-            {
-                PointLatLng p = this.MapControl.FromLocalToLatLng(corner.X, corner.Y);
-                south = Math.Min(south, p.Lat);
-                north = Math.Max(north, p.Lat);
-                west = Math.Min(west, p.Lng);
-                east = Math.Max(east, p.Lng);
-            }
+            RectLatLng view = RectLatLng.FromPoints(new[] { new Point(0, 0), new Point(this.MapControl.Width, 0), new Point(0, this.MapControl.Height), new Point(this.MapControl.Width, this.MapControl.Height) }
+                .Select(corner => this.MapControl.FromLocalToLatLng(corner.X, corner.Y)));
+            double south = view.Bottom, north = view.Top, west = view.Left, east = view.Right;
             double dLat = SheetLines.LatSize(scale), dLng = SheetLines.LngSize(scale);
             south = Math.Max(-88, Math.Floor(south / dLat) * dLat);
             west = Math.Max(-180, Math.Floor(west / dLng) * dLng);

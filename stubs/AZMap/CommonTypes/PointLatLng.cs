@@ -1,6 +1,8 @@
 // Replacement of the map engine's basic coordinate types (namespace AZMap), written from the program's callers.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace AZMap
 {
@@ -57,6 +59,12 @@ namespace AZMap
         public static RectLatLng FromLTRB(double leftLng, double topLat, double rightLng, double bottomLat)
         {
             return new RectLatLng(topLat, leftLng, rightLng - leftLng, topLat - bottomLat);
+        }
+
+        /// <summary>The smallest rectangle holding the points (at least one).</summary>
+        public static RectLatLng FromPoints(IEnumerable<PointLatLng> points)
+        {
+            return FromLTRB(points.Min(p => p.Lng), points.Max(p => p.Lat), points.Max(p => p.Lng), points.Min(p => p.Lat));
         }
 
         /// <summary>Latitude of the top edge.</summary>

@@ -44,10 +44,9 @@ namespace AZMap.Util
             KeyValuePair<Division, string> found = all.Where(d => address.Contains(d.Key.Name)).OrderByDescending(d => d.Value.Length)
                 .Concat(all.Where(d => d.Key.Name.Contains(address))).FirstOrDefault();
             if (found.Key == null) return null;
-            List<PointLatLng> points = found.Key.Boundaries.Points;
             return new Placemark
             {
-                Point = new PointLatLng((points.Max(p => p.Lat) + points.Min(p => p.Lat)) / 2, (points.Max(p => p.Lng) + points.Min(p => p.Lng)) / 2),
+                Point = RectLatLng.FromPoints(found.Key.Boundaries.Points).LocationMiddle,
                 Name = found.Key.Name,
                 Address = found.Value
             };

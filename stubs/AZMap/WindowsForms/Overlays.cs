@@ -60,7 +60,7 @@ namespace AZMap.WindowsForms
             {
                 if (this.Points.Count == 0)
                     return new PointLatLng();
-                return new PointLatLng((this.Points.Min(p => p.Lat) + this.Points.Max(p => p.Lat)) / 2, (this.Points.Min(p => p.Lng) + this.Points.Max(p => p.Lng)) / 2);
+                return RectLatLng.FromPoints(this.Points).LocationMiddle;
             }
         }
     }
