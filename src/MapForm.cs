@@ -193,7 +193,12 @@ namespace SellaTia.MapControl.Demo.Forms
         public void ClearGraphicLayer(GraphicType type)
         {
             if (type == GraphicType.Null || type == GraphicType.Polygon || type == GraphicType.Rectangle)
+            {
                 this.GraphicLayer.Polygons.Clear();
+                this._pczt = null;
+                this._pcztPolygons.Clear();
+                this.MapControl.ClipPoints = null;
+            }
             if (type == GraphicType.Null || type == GraphicType.Route)
                 this.GraphicLayer.Routes.Clear();
             if (type == GraphicType.Null || type == GraphicType.Maker)

@@ -113,6 +113,15 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Null(map.MapControl.ClipPoints);
                 Assert.DoesNotContain(map.GraphicLayer.Polygons, p => cities.Any(c => p.Points == c.Boundaries.Points));
                 Assert.Contains(map.GraphicLayer.Polygons, p => p.Points == hebei.Boundaries.Points);
+                clip.Checked = true;
+                Call(f, "_graphicDrawChinaButton_Click", null, System.EventArgs.Empty);
+                Assert.Null(map.MapControl.ClipPoints);
+                clip.Checked = false;
+                clip.Checked = true;
+                Assert.Null(map.MapControl.ClipPoints);
+                Choose(Combo(f, "_graphicSelectProvinceCombo"), "河北省");
+                Assert.Same(hebei.Boundaries.Points, map.MapControl.ClipPoints);
+                clip.Checked = false;
             });
         }
 
