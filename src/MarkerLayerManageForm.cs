@@ -27,6 +27,7 @@ namespace SellaTia.MapControl.Demo.Forms
             this.removeButton = new ButtonX();
             this.SuspendLayout();
             this.layerListBox.CheckOnClick = true;
+            this.layerListBox.DisplayMember = "Name";
             this.layerListBox.Location = new Point(12, 12);
             this.layerListBox.Size = new Size(220, 180);
             this.layerListBox.ItemCheck += new ItemCheckEventHandler(this.layerListBox_ItemCheck);
@@ -54,7 +55,7 @@ namespace SellaTia.MapControl.Demo.Forms
             this.layerListBox.ItemCheck -= this.layerListBox_ItemCheck;
             this.layerListBox.Items.Clear();
             foreach (GraphicLayer layer in this.layers)
-                this.layerListBox.Items.Add(layer.Name, layer.IsVisible);
+                this.layerListBox.Items.Add(layer, layer.IsVisible);
             this.layerListBox.ItemCheck += this.layerListBox_ItemCheck;
         }
 

@@ -159,20 +159,27 @@ namespace SellaTia.MapControl.Demo.Tests
             {
                 MapForm map = Map(f);
                 ReadInDialog(map.MarkerReadFileCmd, "Kml", kml);
+                GraphicLayer first = Layers(map).Last();
+                ReadInDialog(map.MarkerReadFileCmd, "Kml", kml);
                 GraphicLayer layer = Layers(map).Last();
                 map.MarkerLayerManageCmd.Execute(null);
                 Form manager = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "MarkerLayerManageForm");
                 CheckedListBox list = manager.Controls.OfType<CheckedListBox>().Single();
                 int index = list.Items.Count - 1;
-                Assert.Equal("manage.kml", list.Items[index]);
+                Assert.Equal("manage.kml", list.GetItemText(list.Items[index]));
+                Assert.Equal("manage.kml", list.GetItemText(list.Items[index - 1]));
                 list.SetItemChecked(index, false);
                 Assert.False(layer.IsVisible);
+                Assert.True(first.IsVisible);
+                Assert.True(list.GetItemChecked(index - 1));
                 list.SetItemChecked(index, true);
                 Assert.True(layer.IsVisible);
                 list.SelectedIndex = index;
                 manager.Controls.OfType<ButtonX>().Single().PerformClick();
                 Assert.DoesNotContain(layer, Layers(map));
                 Assert.DoesNotContain(layer, map.MapControl.Overlays);
+                Assert.Contains(first, Layers(map));
+                Assert.Equal(index, list.Items.Count);
                 manager.Close();
             });
         }
