@@ -554,17 +554,26 @@ namespace SellaTia.MapControl.Demo.Forms
                 {
                     _graphicPointAComboBoxItem.SelectedIndex = 255 - ConstVar.UserConfig.PointA;
                 }
-                ConstVar.UserConfig.PointA =255;
+                else
+                {
+                    ConstVar.UserConfig.PointA = 255;
+                }
                 if (ConstVar.UserConfig.LineA > 0)
                 {
                     _graphicLineAComboBoxItem.SelectedIndex = 255 - ConstVar.UserConfig.LineA;
                 }
-                ConstVar.UserConfig.LineA = 255;
+                else
+                {
+                    ConstVar.UserConfig.LineA = 255;
+                }
                 if (ConstVar.UserConfig.PolyA > 0)
                 {
                     _graphicPolyAComboBoxItem.SelectedIndex = 255 - ConstVar.UserConfig.PolyA;
                 }
-                ConstVar.UserConfig.PolyA = 50;
+                else
+                {
+                    ConstVar.UserConfig.PolyA = 50;
+                }
                 // These texts must match the _lineStyles keys exactly. SetLineStyle indexes the
                 // dictionary with the combo text.
                 _graphicLineStyleComboBoxItem.Items.Add("实线");
@@ -624,9 +633,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PointWidth = 10;
                 if (!String.IsNullOrEmpty(_graphicPointWidthComboBoxItem.Text))
                 {
-                    // TryParse sets pointWidth to 0 when the text is not a number, and that 0 is
-                    // then stored and used as the point size.
-                    Int32.TryParse(_graphicPointWidthComboBoxItem.Text, out pointWidth);
+                    // Text that is not a number keeps the default size.
+                    if (!Int32.TryParse(_graphicPointWidthComboBoxItem.Text, out pointWidth)) pointWidth = 10;
                     ConstVar.UserConfig.PointWidth = pointWidth;
                     isChange = true;
                 }
@@ -635,7 +643,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PointA = pointA;
                 if (!String.IsNullOrEmpty(_graphicPointAComboBoxItem.Text))
                 {
-                    Int32.TryParse(_graphicPointAComboBoxItem.Text, out pointA);
+                    if (!Int32.TryParse(_graphicPointAComboBoxItem.Text, out pointA)) pointA = 255;
                     ConstVar.UserConfig.PointA = pointA;
                     isChange = true;
                 }
@@ -682,8 +690,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.LineWidth = 2;
                 if (!String.IsNullOrEmpty(_graphicLineWidthComboBoxItem.Text))
                 {
-                    // Typed text that is not a number parses to 0, giving a zero-width pen.
-                    Int32.TryParse(_graphicLineWidthComboBoxItem.Text, out lineWidth);
+                    // Typed text that is not a number keeps the default width.
+                    if (!Int32.TryParse(_graphicLineWidthComboBoxItem.Text, out lineWidth)) lineWidth = 2;
                     ConstVar.UserConfig.LineWidth = lineWidth;
                     isChange = true;
                 }
@@ -692,7 +700,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.LineA = lineA;
                 if (!String.IsNullOrEmpty(_graphicLineAComboBoxItem.Text))
                 {
-                    Int32.TryParse(_graphicLineAComboBoxItem.Text, out lineA);
+                    if (!Int32.TryParse(_graphicLineAComboBoxItem.Text, out lineA)) lineA = 255;
                     ConstVar.UserConfig.LineA = lineA;
                     isChange = true;
                 }
@@ -700,12 +708,10 @@ namespace SellaTia.MapControl.Demo.Forms
                 //线的样式
                 DashStyle ds = DashStyle.Solid;
                 ConstVar.UserConfig.LineStyle = "实线";
-                // Text typed into the combo that is not one of the five keys makes the lookup
-                // throw. FeatureRouteStroke then keeps its previous value, but the colour, width
-                // and alpha already written to UserConfig stay in memory unsaved.
-                if (!String.IsNullOrEmpty(_graphicLineStyleComboBoxItem.Text))
+                // Text typed into the combo that is not one of the five keys, such as a partly
+                // typed name, keeps the solid line.
+                if (!String.IsNullOrEmpty(_graphicLineStyleComboBoxItem.Text) && _lineStyles.TryGetValue(_graphicLineStyleComboBoxItem.Text, out ds))
                 {
-                    ds = _lineStyles[_graphicLineStyleComboBoxItem.Text];
                     ConstVar.UserConfig.LineStyle = _graphicLineStyleComboBoxItem.Text;
                     isChange = true;
                 }
@@ -745,7 +751,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PolyWidth = 2;
                 if (!String.IsNullOrEmpty(_graphicPolyWidthComboBoxItem.Text))
                 {
-                    Int32.TryParse(_graphicPolyWidthComboBoxItem.Text, out lineWidth);
+                    if (!Int32.TryParse(_graphicPolyWidthComboBoxItem.Text, out lineWidth)) lineWidth = 2;
                     ConstVar.UserConfig.PolyWidth = lineWidth;
                     isChange = true;
                 }
@@ -754,18 +760,17 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PolyA = polyA;
                 if (!String.IsNullOrEmpty(_graphicPolyAComboBoxItem.Text))
                 {
-                    Int32.TryParse(_graphicPolyAComboBoxItem.Text, out polyA);
+                    if (!Int32.TryParse(_graphicPolyAComboBoxItem.Text, out polyA)) polyA = 50;
                     ConstVar.UserConfig.PolyA = polyA;
                     isChange = true;
                 }
                 // 面的线样式
                 DashStyle ds = DashStyle.Solid;
                 ConstVar.UserConfig.PolyStyle = "实线";
-                if (!String.IsNullOrEmpty(_graphicPolyStyleComboBoxItem.Text))
+                if (!String.IsNullOrEmpty(_graphicPolyStyleComboBoxItem.Text) && _lineStyles.TryGetValue(_graphicPolyStyleComboBoxItem.Text, out ds))
                 {
                     // The same dictionary serves area outlines, so the items added for this combo
                     // must also be dictionary keys.
-                    ds = _lineStyles[_graphicPolyStyleComboBoxItem.Text];
                     ConstVar.UserConfig.PolyStyle = _graphicPolyStyleComboBoxItem.Text;
                     isChange = true;
                 }

@@ -87,8 +87,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 }
                 else
                 {
-                    this.lngTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lng)).ToString(CultureInfo.InvariantCulture);
-                    this.latTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lat)).ToString(CultureInfo.InvariantCulture);
+                    this.lngTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lng, CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
+                    this.latTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lat, CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception ex)
@@ -150,8 +150,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 // The position is saved only after navigation succeeds. A parse failure throws
                 // before this point, so nothing is stored. The next Load puts these strings back
                 // into the boxes.
-                ConstVar.UserConfig.LastLocationX = latlng.Lng.ToString();
-                ConstVar.UserConfig.LastLocationY = latlng.Lat.ToString();
+                ConstVar.UserConfig.LastLocationX = latlng.Lng.ToString(CultureInfo.InvariantCulture);
+                ConstVar.UserConfig.LastLocationY = latlng.Lat.ToString(CultureInfo.InvariantCulture);
                 ConstVar.UserConfig.SaveConfig();
             }
             catch (Exception ex)
@@ -267,10 +267,9 @@ namespace SellaTia.MapControl.Demo.Forms
 
                 // The owner converts the tile number to a point. The map then moves there first
                 // and zooms to level Z second.
-                PointLatLng latlng = ((MainForm)Owner).LocationByTileXYZ(x, y, z);
-
                 if (Owner != null)
                 {
+                    PointLatLng latlng = ((MainForm)Owner).LocationByTileXYZ(x, y, z);
                     ((MainForm)Owner).LocationByLatlng(latlng);
                     ((MainForm)Owner).Zoom(z);
                 }

@@ -166,7 +166,7 @@ namespace SellaTia.MapControl.Demo.Forms
             this.buttonItem168.Image = ((System.Drawing.Image)(resources.GetObject("buttonItem168.Image")));
             this.buttonItem168.Name = "buttonItem168";
             this.buttonItem168.Tag = "TiandituYunNanHybridMap";
-            this.buttonItem168.Text = "云南省卫星地图(Web墨卡托)";
+            this.buttonItem168.Text = "云南省卫星地图(注记-Web墨卡托)";
             this.buttonItem168.Click += new System.EventHandler(this.MapSwitch_Click);
             this.buttonItem171.FontBold = true;
             this.buttonItem171.Name = "buttonItem171";

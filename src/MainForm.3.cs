@@ -80,6 +80,7 @@ namespace SellaTia.MapControl.Demo.Forms
             catch (Exception ex)
             {
                 LogUtil.Error(ex);
+                CloseLoginWindow();
                 PromptUtilX.ErrorX(this,ex.Message);
             }
         }
@@ -657,6 +658,7 @@ namespace SellaTia.MapControl.Demo.Forms
                         // If Initialize throws, ChangeMapProvider is never reached and the map
                         // keeps its previous provider.
                         mapProvider.Initialize(dbMapProviderSetting);
+                        CheckMapFormAcitive();
                         _mapForm.ChangeMapProvider(mapProvider);
                         _mapForm.Text = dialog.FileName;
 
@@ -707,6 +709,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 // and logged, not rethrown. The map then opens at the provider's minimum zoom,
                 // centred on its bounds.
                 mapProvider.Initialize(wmtsMapProviderSetting);
+                CheckMapFormAcitive();
                 _mapForm.ChangeMapProvider(mapProvider);
                 _mapForm.Text = mapProvider.CnName;
                 _mapForm.MapControl.Zoom = mapProvider.MinZoom;
@@ -758,6 +761,7 @@ namespace SellaTia.MapControl.Demo.Forms
             if (sender == _graphicSelectCityCombo)
             {
                 _graphicSelectZoneCombo.Items.Clear();
+                _graphicSelectTownCombo.Items.Clear();
                 if (selectItem is City)
                 {
                     City ct = selectItem as City;

@@ -629,11 +629,10 @@ namespace SellaTia.MapControl.Demo.Forms
                                                                  {"点划线", DashStyle.DashDot},
                                                                  {"点点划线", DashStyle.DashDotDot}};
             
-            // The path is built from the process working directory, not from the folder holding
-            // the executable, so starting the demo from another directory looks for a different
-            // file. If SellaTia.ico is not there, ExtractAssociatedIcon throws
-            // FileNotFoundException and the constructor fails.
-            this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Environment.CurrentDirectory + "\\SellaTia.ico");
+            // The path is built from the folder holding the executable, so starting the demo from
+            // another directory finds the same file. If SellaTia.ico is not there,
+            // ExtractAssociatedIcon throws FileNotFoundException and the constructor fails.
+            this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.StartupPath + "\\SellaTia.ico");
             // The delegates and the line-style table are set before this call, so both are in
             // place before any designer-generated code runs.
             this.InitializeComponent();

@@ -166,7 +166,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 return string.Empty;
             if (arrayList.Count != 3)
                 return string.Empty;
-            return string.Format("{0}°{1}'{2}\"", arrayList[0], arrayList[1], arrayList[2]);
+            return string.Format("{0}{1}°{2}'{3}\"", value < 0 ? "-" : "", arrayList[0], arrayList[1], arrayList[2]);
         }
 
         private ArrayList LgetValid(double value)

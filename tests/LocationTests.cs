@@ -46,40 +46,50 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Run(f =>
             {
-                Mercator(f);
-                var balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
-                Box(balloon, "lngTextBox").Text = "116.3975";
-                Box(balloon, "latTextBox").Text = "39.9087";
-                Call(balloon, "locationButton_Click", null, EventArgs.Empty);
-                AssertAt(Map(f).MapControl.Position, 39.9087, 116.3975, 1e-9);
-                balloon.Close();
-                balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
-                Assert.Equal("116.3975", Box(balloon, "lngTextBox").Text);
-                Assert.Equal("39.9087", Box(balloon, "latTextBox").Text);
+                // a locale whose decimal separator is a comma: the boxes still take and keep "116.3975"
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Mercator(f);
+                    var balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
+                    Box(balloon, "lngTextBox").Text = "116.3975";
+                    Box(balloon, "latTextBox").Text = "39.9087";
+                    Call(balloon, "locationButton_Click", null, EventArgs.Empty);
+                    AssertAt(Map(f).MapControl.Position, 39.9087, 116.3975, 1e-9);
+                    balloon.Close();
+                    balloon = Open<Form>(f, "_locationByLatlngButton", "locationByLatlngBolloon");
+                    Assert.Equal("116.3975", Box(balloon, "lngTextBox").Text);
+                    Assert.Equal("39.9087", Box(balloon, "latTextBox").Text);
 
-                Call(balloon, "transButton_Click", null, EventArgs.Empty);
-                Assert.Equal("116°23'51\"", Box(balloon, "lngTextBox").Text);
-                Call(balloon, "copyButton_Click", null, EventArgs.Empty);
-                Assert.Equal("116°23'51\",39°54'31.32\"", Clipboard.GetText());
-                Call(balloon, "transButton_Click", null, EventArgs.Empty);
-                Assert.Equal("116.3975", Box(balloon, "lngTextBox").Text);
+                    Call(balloon, "transButton_Click", null, EventArgs.Empty);
+                    Assert.Equal("116°23'51\"", Box(balloon, "lngTextBox").Text);
+                    Call(balloon, "copyButton_Click", null, EventArgs.Empty);
+                    Assert.Equal("116°23'51\",39°54'31.32\"", Clipboard.GetText());
+                    Call(balloon, "transButton_Click", null, EventArgs.Empty);
+                    Assert.Equal("116.3975", Box(balloon, "lngTextBox").Text);
 
-                Call(balloon, "queryButton_Click", null, EventArgs.Empty);
-                Assert.Equal("北京市东城区东华门街道", Box(balloon, "resultTextBox").Text);
+                    Call(balloon, "queryButton_Click", null, EventArgs.Empty);
+                    Assert.Equal("北京市东城区东华门街道", Box(balloon, "resultTextBox").Text);
 
-                Map(f).MapControl.Position = new PointLatLng(31.2, 121.5);
-                Call(balloon, "copyLatlngButton_Click", null, EventArgs.Empty);
-                Assert.Equal("121.5", Box(balloon, "lngTextBox").Text);
+                    Map(f).MapControl.Position = new PointLatLng(31.2, 121.5);
+                    Call(balloon, "copyLatlngButton_Click", null, EventArgs.Empty);
+                    Assert.Equal("121.5", Box(balloon, "lngTextBox").Text);
 
-                Call(balloon, "tileLocationButton_Click", null, EventArgs.Empty);
-                Assert.True(Noticed("X/Y/Z不能为空！"));
-                Box(balloon, "xTextBox").Text = "843";
-                Box(balloon, "yTextBox").Text = "387";
-                Box(balloon, "zTextBox").Text = "10";
-                Call(balloon, "tileLocationButton_Click", null, EventArgs.Empty);
-                Assert.Equal(10, Map(f).MapControl.Zoom);
-                AssertAt(Map(f).MapControl.Position, 40.178873, 116.367188, 1e-5);
-                balloon.Close();
+                    Call(balloon, "tileLocationButton_Click", null, EventArgs.Empty);
+                    Assert.True(Noticed("X/Y/Z不能为空！"));
+                    Box(balloon, "xTextBox").Text = "843";
+                    Box(balloon, "yTextBox").Text = "387";
+                    Box(balloon, "zTextBox").Text = "10";
+                    Call(balloon, "tileLocationButton_Click", null, EventArgs.Empty);
+                    Assert.Equal(10, Map(f).MapControl.Zoom);
+                    AssertAt(Map(f).MapControl.Position, 40.178873, 116.367188, 1e-5);
+                    balloon.Close();
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
             });
         }
 
@@ -139,9 +149,12 @@ namespace SellaTia.MapControl.Demo.Tests
                     insert.ExecuteNonQuery();
                 }
             }
+            // the user has closed the map window: the file opens in a new one
+            Run(f => Map(f).Close());
             Run(f => Dialogs(() => Click(f, "_mapOpenAZDBButton"), file));
             Run(f =>
             {
+                Assert.Same(Map(f), f.MdiChildren.OfType<MapForm>().Single());
                 Assert.Equal(10, Map(f).MapControl.Zoom);
                 AssertAt(Map(f).MapControl.Position, 40.044305, 116.542969, 1e-5);
             });
@@ -165,10 +178,12 @@ namespace SellaTia.MapControl.Demo.Tests
                     + "<TileWidth>256</TileWidth><TileHeight>256</TileHeight><MatrixWidth>1</MatrixWidth><MatrixHeight>1</MatrixHeight></TileMatrix></TileMatrixSet></Contents></Capabilities>";
                 Run(f =>
                 {
+                    Map(f).Close();
                     var balloon = Open<Form>(f, "_mapOpenWMTSButton", "openWMTSBalloon");
                     Box(balloon, "urlTextBox").Text = server.Url + "wmts";
                     Call(balloon, "openButton_Click", null, EventArgs.Empty);
                     Assert.Equal("测试影像", Map(f).Text);
+                    Assert.Same(Map(f), f.MdiChildren.OfType<MapForm>().Single());
                     Assert.Equal(0, Map(f).MapControl.Zoom);
                     balloon.Close();
                 });

@@ -30,6 +30,22 @@ namespace SellaTia.MapControl.Demo.Tests
                 Assert.Same(Map(f), f.MdiChildren.OfType<MapForm>().Single());
                 Assert.Equal(Map(f).MapControl.MapProvider.CnName, Map(f).Text);
             });
+            // started from a shortcut whose working folder is another one, the window is still built
+            Run(f =>
+            {
+                string folder = System.Environment.CurrentDirectory;
+                System.Environment.CurrentDirectory = System.IO.Path.GetTempPath();
+                try
+                {
+                    new MainForm().Dispose();
+                }
+                finally
+                {
+                    System.Environment.CurrentDirectory = folder;
+                    foreach (var splash in Application.OpenForms.OfType<Login>().ToList())
+                        splash.BeginInvoke((MethodInvoker)splash.Close);
+                }
+            });
         }
 
         [Fact]
