@@ -634,7 +634,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 if (!String.IsNullOrEmpty(_graphicPointWidthComboBoxItem.Text))
                 {
                     // Text that is not a number keeps the default size.
-                    if (!Int32.TryParse(_graphicPointWidthComboBoxItem.Text, out pointWidth)) pointWidth = 10;
+                    if (Int32.TryParse(_graphicPointWidthComboBoxItem.Text, out int parsed)) pointWidth = parsed;
                     ConstVar.UserConfig.PointWidth = pointWidth;
                     isChange = true;
                 }
@@ -643,7 +643,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PointA = pointA;
                 if (!String.IsNullOrEmpty(_graphicPointAComboBoxItem.Text))
                 {
-                    if (!Int32.TryParse(_graphicPointAComboBoxItem.Text, out pointA)) pointA = 255;
+                    if (Int32.TryParse(_graphicPointAComboBoxItem.Text, out int parsed)) pointA = parsed;
                     ConstVar.UserConfig.PointA = pointA;
                     isChange = true;
                 }
@@ -691,7 +691,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 if (!String.IsNullOrEmpty(_graphicLineWidthComboBoxItem.Text))
                 {
                     // Typed text that is not a number keeps the default width.
-                    if (!Int32.TryParse(_graphicLineWidthComboBoxItem.Text, out lineWidth)) lineWidth = 2;
+                    if (Int32.TryParse(_graphicLineWidthComboBoxItem.Text, out int parsed)) lineWidth = parsed;
                     ConstVar.UserConfig.LineWidth = lineWidth;
                     isChange = true;
                 }
@@ -700,7 +700,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.LineA = lineA;
                 if (!String.IsNullOrEmpty(_graphicLineAComboBoxItem.Text))
                 {
-                    if (!Int32.TryParse(_graphicLineAComboBoxItem.Text, out lineA)) lineA = 255;
+                    if (Int32.TryParse(_graphicLineAComboBoxItem.Text, out int parsed)) lineA = parsed;
                     ConstVar.UserConfig.LineA = lineA;
                     isChange = true;
                 }
@@ -751,7 +751,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PolyWidth = 2;
                 if (!String.IsNullOrEmpty(_graphicPolyWidthComboBoxItem.Text))
                 {
-                    if (!Int32.TryParse(_graphicPolyWidthComboBoxItem.Text, out lineWidth)) lineWidth = 2;
+                    if (Int32.TryParse(_graphicPolyWidthComboBoxItem.Text, out int parsed)) lineWidth = parsed;
                     ConstVar.UserConfig.PolyWidth = lineWidth;
                     isChange = true;
                 }
@@ -760,7 +760,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 ConstVar.UserConfig.PolyA = polyA;
                 if (!String.IsNullOrEmpty(_graphicPolyAComboBoxItem.Text))
                 {
-                    if (!Int32.TryParse(_graphicPolyAComboBoxItem.Text, out polyA)) polyA = 50;
+                    if (Int32.TryParse(_graphicPolyAComboBoxItem.Text, out int parsed)) polyA = parsed;
                     ConstVar.UserConfig.PolyA = polyA;
                     isChange = true;
                 }

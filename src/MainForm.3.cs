@@ -674,7 +674,6 @@ namespace SellaTia.MapControl.Demo.Forms
                         // reports it after the provider has already been switched.
                         _mapForm.MapControl.Zoom = (minZoom + (maxZoom - minZoom) / 2).Value;
                         _mapForm.MapControl.Position = mapProvider.GetBounds().LocationMiddle;
-                        CheckMapFormAcitive();
                     }
                     catch (Exception ex)
                     {
@@ -709,9 +708,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 // and logged, not rethrown. The map then opens at the provider's minimum zoom,
                 // centred on its bounds.
                 mapProvider.Initialize(wmtsMapProviderSetting);
-                CheckMapFormAcitive();
-                _mapForm.ChangeMapProvider(mapProvider);
-                _mapForm.Text = mapProvider.CnName;
+                ChangeMapProvider(mapProvider);
                 _mapForm.MapControl.Zoom = mapProvider.MinZoom;
                 _mapForm.MapControl.Position = mapProvider.GetBounds().LocationMiddle;
             }
