@@ -627,7 +627,7 @@ namespace SellaTia.MapControl.Demo.Forms
 
             using (FileDialog dialog = new OpenFileDialog())
             {
-                const string _dbExtension = "*.azdb";
+                const string dbExtension = "*.azdb";
                 dialog.InitialDirectory = Application.StartupPath + Path.DirectorySeparatorChar + "azdb";
                 dialog.CheckPathExists = true;
                 // The dialog accepts names of files that do not exist, so the File.Exists check
@@ -638,7 +638,7 @@ namespace SellaTia.MapControl.Demo.Forms
                 dialog.Title = "选择文件（支持太乐地图下载器下载的库文件格式）";
                 dialog.FilterIndex = 1;
                 dialog.RestoreDirectory = false;
-                dialog.Filter = "太乐地图库文件 (" + _dbExtension + ")|" + _dbExtension;
+                dialog.Filter = "太乐地图库文件 (" + dbExtension + ")|" + dbExtension;
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {

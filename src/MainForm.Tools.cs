@@ -252,14 +252,8 @@ namespace SellaTia.MapControl.Demo.Forms
             var provinces = BaiduDBHelper.GetProvinces();
             var municipalities = BaiduDBHelper.GetMunicipalities();
 
-            int coe = 0;
-            int r = 112;
-            int g = 192;
             foreach (var muni in municipalities)
             {
-                coe = coe + 5;
-                r = r + 2;
-                g = g + 1;
                 _mapForm.GraphicLayer.Polygons.Add(BuildPolygon(MarkColor(10, 50), muni.Boundaries.Points, muni.Name));
             }
             foreach (var prov in provinces)
@@ -268,9 +262,6 @@ namespace SellaTia.MapControl.Demo.Forms
                 {
                     continue;
                 }
-                coe = coe + 5;
-                r = r + 2;
-                g = g + 1;
                 _mapForm.GraphicLayer.Polygons.Add(BuildPolygon(MarkColor(10, 50), prov.Boundaries.Points, prov.Name));
             }
         }
@@ -282,16 +273,16 @@ namespace SellaTia.MapControl.Demo.Forms
             _mapForm.ClearGraphicLayer(GraphicType.Null);
             _mapForm.MapControl.Zoom = 8;
             _mapForm.MapControl.Position = new PointLatLng(40.1956590933647, 116.4111328125);
-            List<City> beijinTianjin = new List<City>();
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("北京市"));
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("天津市"));
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("张家口市"));
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("保定市"));
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("承德市"));
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("廊坊市"));
-            beijinTianjin.AddRange(BaiduDBHelper.GetCityByName("唐山市"));
+            List<City> jingjinjiCities = new List<City>();
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("北京市"));
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("天津市"));
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("张家口市"));
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("保定市"));
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("承德市"));
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("廊坊市"));
+            jingjinjiCities.AddRange(BaiduDBHelper.GetCityByName("唐山市"));
             List<PointLatLng> destinationPoints = new List<PointLatLng>();
-            PointLatLng beijinCenter = new PointLatLng();
+            PointLatLng beijingCenter = new PointLatLng();
 
             int r = 255;
             int g = 0;
@@ -299,22 +290,21 @@ namespace SellaTia.MapControl.Demo.Forms
 
             // The first match named 北京市 is drawn and becomes the common end point of every flow
             // line. If none is found, the lines run to a default PointLatLng.
-            foreach (var muni in beijinTianjin)
+            foreach (var muni in jingjinjiCities)
             {
                 if (muni.Name == "北京市")
                 {
                     var polygon = BuildPolygon(Color.FromArgb(180, r, g, b), muni.Boundaries.Points, muni.Name);
                     _mapForm.GraphicLayer.Polygons.Add(polygon);
-                    beijinCenter = new PointLatLng(polygon.Center.Lat, polygon.Center.Lng);
+                    beijingCenter = new PointLatLng(polygon.Center.Lat, polygon.Center.Lng);
                     break;
                 }
 
             }
             // Every looked-up city, including the one above, gets a polygon and a line end at its
             // polygon centre.
-            foreach (var muni in beijinTianjin)
+            foreach (var muni in jingjinjiCities)
             {
-                r = r;
                 // Green and blue rise by 20 per drawn city, from 0. Color.FromArgb throws once a
                 // channel passes 255, so this holds only while the lookups return at most 12
                 // cities in all.
@@ -328,7 +318,7 @@ namespace SellaTia.MapControl.Demo.Forms
             // centre to the centre found above.
             foreach (var d in destinationPoints)
             {
-                _mapForm.GraphicLayer.Routes.Add(BuildLines(Color.FromArgb(255, 255, 255, 0), d, beijinCenter));
+                _mapForm.GraphicLayer.Routes.Add(BuildLines(Color.FromArgb(255, 255, 255, 0), d, beijingCenter));
             }
         }
 
@@ -359,15 +349,15 @@ namespace SellaTia.MapControl.Demo.Forms
             p.Width = 1;
             p.DashStyle = DashStyle.Solid;
             SolidBrush brush = new SolidBrush(color);
-            var route = new AZMapPolygon(points, name);
-            route.Stroke = p;
-            route.Fill = brush;
-            route.Title = name;
-            route.IsHitTestVisible = false;
-            route.EnableRightClick = false;
-            route.EnableDoubleClick = false;
-            route.EnableEdit = false;
-            return route;
+            var polygon = new AZMapPolygon(points, name);
+            polygon.Stroke = p;
+            polygon.Fill = brush;
+            polygon.Title = name;
+            polygon.IsHitTestVisible = false;
+            polygon.EnableRightClick = false;
+            polygon.EnableDoubleClick = false;
+            polygon.EnableEdit = false;
+            return polygon;
         }
 
         private AZMapRoute BuildLines(Color color, PointLatLng to, PointLatLng from)
@@ -410,8 +400,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 r = rd.Next(0, 255);
                 g = rd.Next(0, 255);
                 b = rd.Next(0, 255);
-                double i = 0.299 * r + 0.587 * g + 0.114 * b;
-                if (i >= start && i <= end)
+                double brightness = 0.299 * r + 0.587 * g + 0.114 * b;
+                if (brightness >= start && brightness <= end)
                     break;
             } while (true);
 
@@ -463,8 +453,8 @@ namespace SellaTia.MapControl.Demo.Forms
         private void MainForm_Shown(object sender, EventArgs e)
         {
             // ShowDialog blocks here until the FreeForm window is closed.
-            FreeForm formMap = new FreeForm();
-            formMap.ShowDialog();
+            FreeForm form = new FreeForm();
+            form.ShowDialog();
         }
 
         private void MainForm_Closing(object sender, FormClosingEventArgs e)
