@@ -87,8 +87,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 }
                 else
                 {
-                    this.lngTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lng, CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
-                    this.latTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lat, CultureInfo.InvariantCulture)).ToString(CultureInfo.InvariantCulture);
+                    this.lngTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lng, CultureInfo.InvariantCulture));
+                    this.latTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(double.Parse(lat, CultureInfo.InvariantCulture));
                 }
             }
             catch (Exception ex)
@@ -124,8 +124,8 @@ namespace SellaTia.MapControl.Demo.Forms
 
                 if (this.lngTextBox.Text.Contains("°"))
                 {
-                    this.lngTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(latlng.Lng).ToString(CultureInfo.InvariantCulture);
-                    this.latTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(latlng.Lat).ToString(CultureInfo.InvariantCulture);
+                    this.lngTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(latlng.Lng);
+                    this.latTextBox.Text = CoordinateTransformUtil.TransLatLngToDMS(latlng.Lat);
                 }
                 else
                 {

@@ -109,8 +109,8 @@ namespace SellaTia.MapControl.Demo.Forms
                 // written as decimal degrees.
                 if (lngTextBox1.Text.Contains("°"))
                 {
-                    lngTextBox1.Text = TransLatLngToDMS(currentLatlng.Lng).ToString(System.Globalization.CultureInfo.InvariantCulture);
-                    latTextBox1.Text = TransLatLngToDMS(currentLatlng.Lat).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    lngTextBox1.Text = TransLatLngToDMS(currentLatlng.Lng);
+                    latTextBox1.Text = TransLatLngToDMS(currentLatlng.Lat);
                 }
                 else
                 {
@@ -161,7 +161,7 @@ namespace SellaTia.MapControl.Demo.Forms
         /// </summary>
         private string TransLatLngToDMS(double value)
         {
-            ArrayList arrayList = LgetValid(value);
+            ArrayList arrayList = SplitDMS(value);
             if (arrayList == null)
                 return string.Empty;
             if (arrayList.Count != 3)
@@ -169,10 +169,10 @@ namespace SellaTia.MapControl.Demo.Forms
             return string.Format("{0}{1}°{2}'{3}\"", value < 0 ? "-" : "", arrayList[0], arrayList[1], arrayList[2]);
         }
 
-        private ArrayList LgetValid(double value)
+        private ArrayList SplitDMS(double value)
         {
             ArrayList arrayList = new ArrayList();
-            string text = ChangeValue(value);
+            string text = DegreeToDMS(value);
             string[] array = text.Split('|');
             arrayList.Insert(0, array[0]);
             arrayList.Insert(1, array[1]);
@@ -183,15 +183,15 @@ namespace SellaTia.MapControl.Demo.Forms
         /// <summary>
         /// "度"转"度分秒"，以"|"分隔，如"0|3|17"
         /// </summary>
-        private string ChangeValue(double degree)
+        private string DegreeToDMS(double degree)
         {
             if (degree < 0)
             {
                 degree = -degree;
             }
-            double d1 = (degree - (int)degree) * 60;
-            double d2 = (d1 - (int)d1) * 60;
-            return ((int)degree) + "|" + (int)d1 + "|" + (int)d2;
+            double minutes = (degree - (int)degree) * 60;
+            double seconds = (minutes - (int)minutes) * 60;
+            return ((int)degree) + "|" + (int)minutes + "|" + (int)seconds;
         }
 
         private PointLatLng GetPositionByCustom1()
