@@ -6,12 +6,12 @@ namespace AZMap.MapProviders
 {
     public static class AZMapProviders
     {
-        private const string G = "http://mt{s}.google.com/vt/lyrs=", GC = "http://mt{s}.google.cn/vt/lyrs=", XYZ = "&x={x}&y={y}&z={z}";
-        private const string CN = "&hl=zh-CN&gl=cn" + XYZ, A = "http://webst0{s}.is.autonavi.com/appmaptile?", BD = "http://online{s}.map.bdimg.com/onlinelabel/?qt=tile&x={x}&y={by}&z={z}&scaler=1&styles=";
-        private const string BDS = "http://shangetu{s}.map.bdimg.com/it/u=x={x};y={by};z={z};v=009;type=sate&fm=46", BI = "http://ecn.t{s}.tiles.virtualearth.net/tiles/";
-        private const string QQ = "http://rt{s}.map.gtimg.com/tile?z={z}&x={x}&y={ty}&scene=0&styleid=", QQS = "http://p{s}.map.gtimg.com/sateTiles/{z}/{x16}/{ty16}/{x}_{ty}.jpg";
-        private const string QQD = "http://p{s}.map.gtimg.com/demTiles/{z}/{x16}/{ty16}/{x}_{ty}.jpg", AG = "http://map.geoq.cn/ArcGIS/rest/services/ChinaOnline{0}/MapServer/tile/{z}/{y}/{x}";
-        private const string GE = "http://khm{s}.google.com/kh/v=979" + XYZ;
+        private const string GoogleUrl = "http://mt{s}.google.com/vt/lyrs=", GoogleChinaUrl = "http://mt{s}.google.cn/vt/lyrs=", TileQuery = "&x={x}&y={y}&z={z}";
+        private const string ChinaTileQuery = "&hl=zh-CN&gl=cn" + TileQuery, AMapUrl = "http://webst0{s}.is.autonavi.com/appmaptile?", BaiduUrl = "http://online{s}.map.bdimg.com/onlinelabel/?qt=tile&x={x}&y={by}&z={z}&scaler=1&styles=";
+        private const string BaiduSatelliteUrl = "http://shangetu{s}.map.bdimg.com/it/u=x={x};y={by};z={z};v=009;type=sate&fm=46", BingUrl = "http://ecn.t{s}.tiles.virtualearth.net/tiles/";
+        private const string TencentUrl = "http://rt{s}.map.gtimg.com/tile?z={z}&x={x}&y={ty}&scene=0&styleid=", TencentSatelliteUrl = "http://p{s}.map.gtimg.com/sateTiles/{z}/{x16}/{ty16}/{x}_{ty}.jpg";
+        private const string TencentTerrainUrl = "http://p{s}.map.gtimg.com/demTiles/{z}/{x16}/{ty16}/{x}_{ty}.jpg", ArcGISUrl = "http://map.geoq.cn/ArcGIS/rest/services/ChinaOnline{0}/MapServer/tile/{z}/{y}/{x}";
+        private const string GoogleEarthUrl = "http://khm{s}.google.com/kh/v=979" + TileQuery;
 
         private static readonly Dictionary<string, AZMapProvider> All = new Dictionary<string, AZMapProvider>();
 
@@ -22,25 +22,25 @@ namespace AZMap.MapProviders
             var m = PureProjection.Mercator;
             foreach (string s in new[]
             {
-                "GoogleMap|谷歌街道(英文注记)|" + G + "m&hl=en" + XYZ, "GoogleMapNoAnno|谷歌街道|" + G + "m&hl=en&apistyle=s.e%3Al%7Cp.v%3Aoff" + XYZ,
-                "GoogleSatelliteMap|谷歌卫星(无偏移)|" + G + "s" + XYZ, "GoogleHybridMap|谷歌卫星(中文注记-无偏移)|" + G + "y&hl=zh-CN" + XYZ,
-                "GoogleHybridEnMap|谷歌卫星(英文注记)|" + G + "y&hl=en" + XYZ, "GoogleTerrainMap|谷歌地形(英文注记)|" + G + "p&hl=en" + XYZ,
-                "GoogleTerrainNoAnnoMap|谷歌地形|" + G + "t" + XYZ, "GoogleNightMap|谷歌夜间|" + G + "m&apistyle=p.il%3Atrue" + XYZ,
-                "GoogleNightHybridMap|谷歌夜间(中文注记)|" + G + "m&hl=zh-CN&apistyle=p.il%3Atrue" + XYZ,
-                "GoogleChinaMap|谷歌街道(中文注记)|" + GC + "m" + CN, "GoogleChinaBigMap|谷歌街道(大字体注记)|" + GC + "m&scale=2" + CN,
-                "GoogleChinaSatelliteMap|谷歌卫星|" + GC + "s" + CN, "GoogleChinaHybridMap|谷歌卫星(中文注记)|" + GC + "y" + CN,
-                "GoogleChinaHybridBigMap|谷歌卫星(大字体注记)|" + GC + "y&scale=2" + CN, "GoogleChinaHybridRoadMap|谷歌卫星(路网注记)|" + GC + "s" + CN + "|" + GC + "h" + CN,
-                "GoogleChinaTerrainMap|谷歌地形(中文注记)|" + GC + "p" + CN, "GoogleChinaTerrainBigMap|谷歌地形(大字体注记)|" + GC + "p&scale=2" + CN,
-                "GoogleChinaAnno|谷歌路网|" + GC + "h" + CN, "GoogleEarthSatelliteMap|谷歌地球卫星(无偏移-WGS84)|" + GE,
-                "GoogleEarthHybridMap|谷歌地球卫星(注记-无偏移-WGS84)|" + GE + "|" + G + "h" + XYZ,
-                "AMap|高德街道(注记)|" + A + "lang=zh_cn&size=1&scale=1&style=8" + XYZ, "ABigMap|高德街道(大字体注记)|" + A + "lang=zh_cn&size=1&scale=2&style=8" + XYZ,
-                "ASatelliteMap|高德卫星|" + A + "style=6" + XYZ, "AHybridMap|高德卫星(注记)|" + A + "style=6" + XYZ + "|" + A + "style=8" + XYZ,
-                "BingMap|必应街道(英文注记)|" + BI + "r{q}.png?g=1&mkt=en-us", "BingChinaMap|必应街道(中文注记)|" + BI + "r{q}.png?g=1&mkt=zh-cn",
-                "BingSatelliteMap|必应卫星(无偏移)|" + BI + "a{q}.jpeg?g=1", "BingHybridMap|必应卫星(中文注记-无偏移)|" + BI + "h{q}.jpeg?g=1&mkt=zh-cn",
-                "BingHybridEnMap|必应卫星(英文注记-无偏移)|" + BI + "h{q}.jpeg?g=1&mkt=en-us",
-                "ArcGISMap|ArcGIS街道|" + AG.Replace("{0}", "Community"), "ArcGISWarmMap|ArcGIS街道(暖色)|" + AG.Replace("{0}", "StreetWarm"),
-                "SoSoMap|腾讯街道(注记)|" + QQ + "1000", "SoSoSatelliteMap|腾讯卫星|" + QQS, "SoSoHybridMap|腾讯卫星(注记)|" + QQS + "|" + QQ + "2",
-                "SoSoTerrainMap|腾讯地形|" + QQD, "SoSoTerrainWithAnnoMap|腾讯地形(注记)|" + QQD + "|" + QQ + "3",
+                "GoogleMap|谷歌街道(英文注记)|" + GoogleUrl + "m&hl=en" + TileQuery, "GoogleMapNoAnno|谷歌街道|" + GoogleUrl + "m&hl=en&apistyle=s.e%3Al%7Cp.v%3Aoff" + TileQuery,
+                "GoogleSatelliteMap|谷歌卫星(无偏移)|" + GoogleUrl + "s" + TileQuery, "GoogleHybridMap|谷歌卫星(中文注记-无偏移)|" + GoogleUrl + "y&hl=zh-CN" + TileQuery,
+                "GoogleHybridEnMap|谷歌卫星(英文注记)|" + GoogleUrl + "y&hl=en" + TileQuery, "GoogleTerrainMap|谷歌地形(英文注记)|" + GoogleUrl + "p&hl=en" + TileQuery,
+                "GoogleTerrainNoAnnoMap|谷歌地形|" + GoogleUrl + "t" + TileQuery, "GoogleNightMap|谷歌夜间|" + GoogleUrl + "m&apistyle=p.il%3Atrue" + TileQuery,
+                "GoogleNightHybridMap|谷歌夜间(中文注记)|" + GoogleUrl + "m&hl=zh-CN&apistyle=p.il%3Atrue" + TileQuery,
+                "GoogleChinaMap|谷歌街道(中文注记)|" + GoogleChinaUrl + "m" + ChinaTileQuery, "GoogleChinaBigMap|谷歌街道(大字体注记)|" + GoogleChinaUrl + "m&scale=2" + ChinaTileQuery,
+                "GoogleChinaSatelliteMap|谷歌卫星|" + GoogleChinaUrl + "s" + ChinaTileQuery, "GoogleChinaHybridMap|谷歌卫星(中文注记)|" + GoogleChinaUrl + "y" + ChinaTileQuery,
+                "GoogleChinaHybridBigMap|谷歌卫星(大字体注记)|" + GoogleChinaUrl + "y&scale=2" + ChinaTileQuery, "GoogleChinaHybridRoadMap|谷歌卫星(路网注记)|" + GoogleChinaUrl + "s" + ChinaTileQuery + "|" + GoogleChinaUrl + "h" + ChinaTileQuery,
+                "GoogleChinaTerrainMap|谷歌地形(中文注记)|" + GoogleChinaUrl + "p" + ChinaTileQuery, "GoogleChinaTerrainBigMap|谷歌地形(大字体注记)|" + GoogleChinaUrl + "p&scale=2" + ChinaTileQuery,
+                "GoogleChinaAnno|谷歌路网|" + GoogleChinaUrl + "h" + ChinaTileQuery, "GoogleEarthSatelliteMap|谷歌地球卫星(无偏移-WGS84)|" + GoogleEarthUrl,
+                "GoogleEarthHybridMap|谷歌地球卫星(注记-无偏移-WGS84)|" + GoogleEarthUrl + "|" + GoogleUrl + "h" + TileQuery,
+                "AMap|高德街道(注记)|" + AMapUrl + "lang=zh_cn&size=1&scale=1&style=8" + TileQuery, "ABigMap|高德街道(大字体注记)|" + AMapUrl + "lang=zh_cn&size=1&scale=2&style=8" + TileQuery,
+                "ASatelliteMap|高德卫星|" + AMapUrl + "style=6" + TileQuery, "AHybridMap|高德卫星(注记)|" + AMapUrl + "style=6" + TileQuery + "|" + AMapUrl + "style=8" + TileQuery,
+                "BingMap|必应街道(英文注记)|" + BingUrl + "r{q}.png?g=1&mkt=en-us", "BingChinaMap|必应街道(中文注记)|" + BingUrl + "r{q}.png?g=1&mkt=zh-cn",
+                "BingSatelliteMap|必应卫星(无偏移)|" + BingUrl + "a{q}.jpeg?g=1", "BingHybridMap|必应卫星(中文注记-无偏移)|" + BingUrl + "h{q}.jpeg?g=1&mkt=zh-cn",
+                "BingHybridEnMap|必应卫星(英文注记-无偏移)|" + BingUrl + "h{q}.jpeg?g=1&mkt=en-us",
+                "ArcGISMap|ArcGIS街道|" + ArcGISUrl.Replace("{0}", "Community"), "ArcGISWarmMap|ArcGIS街道(暖色)|" + ArcGISUrl.Replace("{0}", "StreetWarm"),
+                "SoSoMap|腾讯街道(注记)|" + TencentUrl + "1000", "SoSoSatelliteMap|腾讯卫星|" + TencentSatelliteUrl, "SoSoHybridMap|腾讯卫星(注记)|" + TencentSatelliteUrl + "|" + TencentUrl + "2",
+                "SoSoTerrainMap|腾讯地形|" + TencentTerrainUrl, "SoSoTerrainWithAnnoMap|腾讯地形(注记)|" + TencentTerrainUrl + "|" + TencentUrl + "3",
             })
             {
                 string[] f = s.Split(new[] { '|' }, 3);
@@ -49,11 +49,11 @@ namespace AZMap.MapProviders
             foreach (string s in new[] { "BaiduMap|百度街道(注记)|pl", "BaiduBigFontMap|百度街道(大字体注记)|ph", "BaiduAnnoMap|百度路网|sl" })
             {
                 string[] f = s.Split('|');
-                Add(f[0], f[1], PureProjection.Baidu, 3, 19, BD + f[2]);
+                Add(f[0], f[1], PureProjection.Baidu, 3, 19, BaiduUrl + f[2]);
             }
-            Add("BaiduSatelliteMap", "百度卫星", PureProjection.Baidu, 3, 19, BDS);
-            Add("BaiduHybridMap", "百度卫星(注记)", PureProjection.Baidu, 3, 19, BDS + "|" + BD + "sl");
-            Add("BaiduBigFontHybridMap", "百度卫星(大字体注记)", PureProjection.Baidu, 3, 19, BDS + "|" + BD + "sh");
+            Add("BaiduSatelliteMap", "百度卫星", PureProjection.Baidu, 3, 19, BaiduSatelliteUrl);
+            Add("BaiduHybridMap", "百度卫星(注记)", PureProjection.Baidu, 3, 19, BaiduSatelliteUrl + "|" + BaiduUrl + "sl");
+            Add("BaiduBigFontHybridMap", "百度卫星(大字体注记)", PureProjection.Baidu, 3, 19, BaiduSatelliteUrl + "|" + BaiduUrl + "sh");
 
             // 天地图 (national): layers and projection from the tag.
             foreach (string s in new[] { "Map|街道(注记)|vec|cva", "MapNoAnno|街道|vec", "SatelliteMap|卫星|img", "HybridMap|卫星(注记)|img|cia", "TerrainMap|地形(注记)|ter|cta", "TerrainMapNoAnno|地形|ter", "RoadMap|路网|cia", "WaterMap|水系|wat" })
