@@ -13,7 +13,7 @@ using static SellaTia.MapControl.Demo.Tests.MainFormHost;
 
 namespace SellaTia.MapControl.Demo.Tests
 {
-    /// <summary>The jobs of issue 4, each through the started MainForm.</summary>
+    /// <summary>The main window's own jobs: start, map switching, colours, map operations, status bar, themes, ribbon, settings, backstage, exit; each through the started MainForm.</summary>
     public class MainFormJobsTests
     {
         private static T Get<T>(MainForm f, string name) { return (T)Field(f, name); }
