@@ -93,14 +93,14 @@ namespace DevComponents.DotNetBar
         // With autoClose a mouse press in the owner's window closes the balloon.
         private class Closer : IMessageFilter
         {
-            internal Balloon B;
+            internal Balloon Popup;
 
             public bool PreFilterMessage(ref Message m)
             {
                 if (m.Msg != 0x201 && m.Msg != 0x204 && m.Msg != 0xA1) return false;
                 var c = Control.FromChildHandle(m.HWnd);
-                if (c != null && B.Owner != null && c.TopLevelControl == B.Owner && !B.IsDisposed)
-                    B.BeginInvoke((MethodInvoker)B.Close);
+                if (c != null && Popup.Owner != null && c.TopLevelControl == Popup.Owner && !Popup.IsDisposed)
+                    Popup.BeginInvoke((MethodInvoker)Popup.Close);
                 return false;
             }
         }
@@ -109,7 +109,7 @@ namespace DevComponents.DotNetBar
         {
             base.OnShown(e);
             if (!_autoClose) return;
-            var f = new Closer { B = this };
+            var f = new Closer { Popup = this };
             Application.AddMessageFilter(f);
             FormClosed += (s, a) => Application.RemoveMessageFilter(f);
         }
