@@ -253,7 +253,7 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicDrawSubCheckbox.Command = _mapForm.DrawSubPCZTCmd;
             this._graphicEnableSheetlinesCheckbox.Command = _mapForm.SheetlinesEnbleCmd;
             this._graphicDrawSheetlinesCombo.Command = _mapForm.SheetlinesDrawCmd;
-            this._graphicShowSheetlinesNameCombo.Command = _mapForm.SheetlinesShowNameCmd;
+            this._graphicShowSheetlinesNameCheckbox.Command = _mapForm.SheetlinesShowNameCmd;
 
             //Marker
             this._markerReadGpxButton.Command = _mapForm.MarkerReadGpxCmd;

@@ -98,8 +98,8 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicSelectZoneCombo = new ComboBoxItem();
             this._graphicEnableSheetlinesCheckbox = new CheckBoxItem();
             this._graphicDrawSheetlinesCombo = new ComboBoxItem();
-            this._graphicShowSheetlinesNameCombo = new CheckBoxItem();
-            this._locationByIpButtonClick = new ButtonItem();
+            this._graphicShowSheetlinesNameCheckbox = new CheckBoxItem();
+            this._locationByIpButton = new ButtonItem();
             this._statusMapInfoLabelItem = new LabelItem();
             this._statusCorrdsInfoLabelItem = new LabelItem();
             this._statusTempInfoLabelItem = new LabelItem();
@@ -844,16 +844,16 @@ namespace SellaTia.MapControl.Demo.Forms
             this._locationItemContainer.SubItems.AddRange(new BaseItem[] {
             this._locationByAddressButton,
             this._locationByLatlngButton,
-            this._locationByIpButtonClick});
+            this._locationByIpButton});
             this._locationByAddressButton.Name = "_locationByAddressButton";
             this._locationByAddressButton.Text = "地址";
             this._locationByAddressButton.Click += new System.EventHandler(this.LocationAddressButton_Click);
             this._locationByLatlngButton.Name = "_locationByLatlngButton";
             this._locationByLatlngButton.Text = "坐标";
             this._locationByLatlngButton.Click += new System.EventHandler(this.LocationByLatlngButton_Click);
-            this._locationByIpButtonClick.Name = "_locationByIpButtonClick";
-            this._locationByIpButtonClick.Text = "IP";
-            this._locationByIpButtonClick.Click += new System.EventHandler(this.LocationByIpButton_Click);
+            this._locationByIpButton.Name = "_locationByIpButton";
+            this._locationByIpButton.Text = "IP";
+            this._locationByIpButton.Click += new System.EventHandler(this.LocationByIpButton_Click);
             // 
             // _rectifyRibbonBar
             // 
@@ -997,12 +997,12 @@ namespace SellaTia.MapControl.Demo.Forms
             this._graphicSheetlineItemContainer.SubItems.AddRange(new BaseItem[] {
             this._graphicEnableSheetlinesCheckbox,
             this._graphicDrawSheetlinesCombo,
-            this._graphicShowSheetlinesNameCombo});
+            this._graphicShowSheetlinesNameCheckbox});
             this._graphicEnableSheetlinesCheckbox.Name = "_graphicEnableSheetlinesCheckbox";
             this._graphicEnableSheetlinesCheckbox.Text = "分幅";
             this._graphicDrawSheetlinesCombo.Name = "_graphicDrawSheetlinesCombo";
-            this._graphicShowSheetlinesNameCombo.Name = "_graphicShowSheetlinesNameCombo";
-            this._graphicShowSheetlinesNameCombo.Text = "显示名称";
+            this._graphicShowSheetlinesNameCheckbox.Name = "_graphicShowSheetlinesNameCheckbox";
+            this._graphicShowSheetlinesNameCheckbox.Text = "显示名称";
             // 
             // _markerRibbonBar
             // 

@@ -119,7 +119,7 @@ namespace SellaTia.MapControl.Demo.Forms
 
         private bool SheetLinesIsShowNameChecked()
         {
-            return _graphicShowSheetlinesNameCombo.Checked;
+            return _graphicShowSheetlinesNameCheckbox.Checked;
         }
 
         private void LocationAddressButton_Click(object sender, EventArgs e)

@@ -198,8 +198,8 @@ namespace SellaTia.MapControl.Demo.Forms
         private DevComponents.DotNetBar.ComboBoxItem _graphicSelectZoneCombo;
         private DevComponents.DotNetBar.CheckBoxItem _graphicEnableSheetlinesCheckbox;
         private DevComponents.DotNetBar.ComboBoxItem _graphicDrawSheetlinesCombo;
-        private DevComponents.DotNetBar.CheckBoxItem _graphicShowSheetlinesNameCombo;
-        private DevComponents.DotNetBar.ButtonItem _locationByIpButtonClick;
+        private DevComponents.DotNetBar.CheckBoxItem _graphicShowSheetlinesNameCheckbox;
+        private DevComponents.DotNetBar.ButtonItem _locationByIpButton;
         private DevComponents.DotNetBar.LabelItem _statusMapInfoLabelItem;
         private DevComponents.DotNetBar.LabelItem _statusCorrdsInfoLabelItem;
         private DevComponents.DotNetBar.LabelItem _statusTempInfoLabelItem;

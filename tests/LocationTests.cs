@@ -99,10 +99,10 @@ namespace SellaTia.MapControl.Demo.Tests
             // tests/App.config points IPLocationUrl at this server; once it is gone the lookup fails.
             using (var server = new Server(path => Encoding.UTF8.GetBytes("{\"lat\":31.2304,\"lng\":121.4737}"), 18741))
             {
-                Run(f => Click(f, "_locationByIpButtonClick"));
+                Run(f => Click(f, "_locationByIpButton"));
                 Run(f => AssertAt(Map(f).MapControl.Position, 31.2304, 121.4737, 1e-9));
             }
-            Run(f => Click(f, "_locationByIpButtonClick"));
+            Run(f => Click(f, "_locationByIpButton"));
             Assert.True(Run(f => Noticed("IP定位失败")));
         }
 

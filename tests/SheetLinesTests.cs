@@ -19,7 +19,7 @@ namespace SellaTia.MapControl.Demo.Tests
         {
             Map(f).MapControl.Zoom = 9;
             Map(f).MapControl.Position = new PointLatLng(39.9, 116.4);
-            ((CheckBoxItem)Field(f, "_graphicShowSheetlinesNameCombo")).Checked = names;
+            ((CheckBoxItem)Field(f, "_graphicShowSheetlinesNameCheckbox")).Checked = names;
             var enable = (CheckBoxItem)Field(f, "_graphicEnableSheetlinesCheckbox");
             enable.Checked = true;
             if (scale != null)
@@ -74,7 +74,7 @@ namespace SellaTia.MapControl.Demo.Tests
             {
                 var titles = Grid(f).Markers.Cast<AZMapMarkerPoint>().Select(m => m.Title).ToList();
                 Assert.Contains("J50C001002", titles);
-                ((CheckBoxItem)Field(f, "_graphicShowSheetlinesNameCombo")).Checked = false;
+                ((CheckBoxItem)Field(f, "_graphicShowSheetlinesNameCheckbox")).Checked = false;
                 Assert.Empty(Grid(f).Markers);
             }));
         }
